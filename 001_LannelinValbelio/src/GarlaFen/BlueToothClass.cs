@@ -1,0 +1,96 @@
+using System;
+using InTheHand.Net;
+using InTheHand.Net.Sockets;
+using InTheHand.Net.Bluetooth;
+using Microsoft.Win32;
+using System.Collections.Generic;
+
+namespace Lannelin.Valbelio.GarlaFen {
+    class BlueToothClass {
+        public BlueToothClass() { }
+
+        private string m_bluetoothName;
+        public string BluetoothName {
+            get { return m_bluetoothName; }
+            set { m_bluetoothName = value; }
+        }
+        private string m_bluetoothPort;
+        public string BluetoothPort {
+            get { return m_bluetoothPort; }
+            set { m_bluetoothPort = value; }
+        }
+        private string m_bluetoothAddress;
+        public string BluetoothAddress {
+            get { return m_bluetoothAddress; }
+            set { m_bluetoothAddress = value; }
+        }
+
+        public static List<BlueToothClass> GetDevicesBluetooth() {
+            List<string> ListPortsWindows = new List<string>();
+            List<string> ListBeackenAddress = new List<string>();
+
+            RegistryKey rk1 = Registry.LocalMachine.OpenSubKey("SYSTEM\\CurrentControlSet\\Enum\\BTHENUM");
+            try {
+                string strName = rk1.Name.ToString();
+                addFoundPortsToList(rk1, ref ListPortsWindows, ref ListBeackenAddress);
+            } catch { }
+
+            List<BlueToothClass> DevicesBluetooth = new List<BlueToothClass>();
+            BlueToothClass DevicesB;
+
+            BluetoothClient device = new BluetoothClient();
+            BluetoothDeviceInfo[] listDevices = device.DiscoverDevices();
+            foreach (BluetoothDeviceInfo bt in listDevices) {
+                DevicesB = new BlueToothClass();
+                DevicesB.BluetoothName = bt.DeviceName;
+                DevicesB.BluetoothAddress = bt.DeviceAddress.ToString();
+                DevicesB.BluetoothPort = PortBluetooth(bt.DeviceAddress.ToString(), ListBeackenAddress, ListPortsWindows);
+                DevicesBluetooth.Add(DevicesB);
+            }
+            return DevicesBluetooth;
+        }
+        public static bool SeeDeviceExists() {
+            InTheHand.Net.Bluetooth.BluetoothRadio bTradio = InTheHand.Net.Bluetooth.BluetoothRadio.PrimaryRadio;
+            if(bTradio == null) return false;
+            return true;
+        }
+        private static string PortBluetooth(string Address, List<string> ListAddress, List<string> Ports) {
+            string PortBluetooth = string.Empty;
+            for(int i = 0; i < ListAddress.Count; i++) {
+                if(Address == ListAddress[i].Substring(39, 12)) PortBluetooth = Ports[i];
+            }
+            return PortBluetooth;
+        }
+        private static void addFoundPortsToList(RegistryKey regkey, ref List<string> Ports, ref List<string> adress) {
+            try {
+                string[] subkeynames = regkey.GetSubKeyNames();
+                if(subkeynames != null)
+                    foreach(string subkeyname in subkeynames)
+                        addFoundPortsToList(regkey.OpenSubKey(subkeyname), ref Ports, ref adress);
+                if(regkey.Name.EndsWith("Device Parameters")) {
+                    var temp = System.Convert.ToString(regkey.GetValue("PortName"));
+                    var relTemp = System.Convert.ToString(regkey.GetValue("Bluetooth_UniqueID"));
+                    if(!String.IsNullOrEmpty(temp))
+                        Ports.Add(temp);
+                    if(!String.IsNullOrEmpty(relTemp))
+                        adress.Add(relTemp);
+                }
+            } catch(System.Security.SecurityException) { }
+        }
+        public static void Pairbluetooth(string Address, string Codigo) {
+            BluetoothClient bluetoothcliente = new BluetoothClient();
+            BluetoothDeviceInfo[] lliststed = bluetoothcliente.DiscoverDevices();
+            bool bContinue = true;
+            foreach(BluetoothDeviceInfo bd in lliststed) {
+                var test1 = bd.DeviceAddress.ToString();
+                if(test1 == Address.Trim()) {
+                    bContinue = BluetoothSecurity.PairRequest(bd.DeviceAddress, "default");
+                    if(!bContinue) bContinue = BluetoothSecurity.PairRequest(bd.DeviceAddress, "1234");
+                    if(bContinue) bd.SetServiceState(BluetoothService.SerialPort, true);
+                }
+            }
+        }
+
+    }
+
+}

@@ -1,0 +1,15 @@
+using System;
+using System.Windows.Forms;
+
+namespace  Gestor_SR_2010
+{
+    public abstract class VARiaveisControl : UserControl
+    {
+        public abstract override string Text { get; set; }
+        // spesific to VARiaveisControl:
+        public abstract string Value { get; set; }
+        public abstract bool Bold { get; set; }
+        public abstract bool Error { get; set; }
+        public abstract event EventHandler ValueChanged;
+    }
+}
