@@ -447,6 +447,11 @@ namespace Gestor_SR_2010
 
            return PortaBlue;
         }
+
+        private void migraXML(string nomeDispositivo)
+        {
+           txtNomedisp.Text = nomeDispositivo;
+        }
         #endregion
 
         private void comboopcoes_SelectedIndexChanged(object sender, EventArgs e)

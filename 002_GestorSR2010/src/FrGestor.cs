@@ -70,6 +70,12 @@ namespace Gestor_SR_2010
 
         private NameLeitor filtroLeitor = NameLeitor.Stick;
 
+        private System.Timers.Timer keepReaderAliveTimer;
+        private bool b_connected = false;
+        private bool _byteReceived = false;
+        private bool _serialPortBusy = false;
+        private Point pt;
+
         public FrGestor()
         {
             Idioma.SetLang(Idioma.Idioma1());

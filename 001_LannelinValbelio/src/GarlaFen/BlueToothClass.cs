@@ -6,7 +6,7 @@ using Microsoft.Win32;
 using System.Collections.Generic;
 
 namespace Lannelin.Valbelio.GarlaFen {
-    class BlueToothClass {
+    public class BlueToothClass {
         public BlueToothClass() { }
 
         private string m_bluetoothName;
@@ -77,10 +77,10 @@ namespace Lannelin.Valbelio.GarlaFen {
                 }
             } catch(System.Security.SecurityException) { }
         }
-        public static void Pairbluetooth(string Address, string Codigo) {
+        public static bool Pairbluetooth(string Address, string Codigo) {
             BluetoothClient bluetoothcliente = new BluetoothClient();
             BluetoothDeviceInfo[] lliststed = bluetoothcliente.DiscoverDevices();
-            bool bContinue = true;
+            bool bContinue = false;
             foreach(BluetoothDeviceInfo bd in lliststed) {
                 var test1 = bd.DeviceAddress.ToString();
                 if(test1 == Address.Trim()) {
@@ -89,6 +89,7 @@ namespace Lannelin.Valbelio.GarlaFen {
                     if(bContinue) bd.SetServiceState(BluetoothService.SerialPort, true);
                 }
             }
+            return bContinue;
         }
 
     }

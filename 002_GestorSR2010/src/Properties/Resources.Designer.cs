@@ -59,6 +59,12 @@ namespace Gestor_SR_2010.Properties {
             }
         }
         
+        internal static string botaoProcurar {
+            get {
+                return ResourceManager.GetString("botaoProcurar", resourceCulture);
+            }
+        }
+        
         internal static string erroSelecionar {
             get {
                 return ResourceManager.GetString("erroSelecionar", resourceCulture);

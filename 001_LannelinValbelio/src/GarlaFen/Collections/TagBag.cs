@@ -5,13 +5,14 @@ namespace Lannelin.Valbelio.GarlaFen.Collections
     using System.Xml.Serialization;
     using Lannelin.Valbelio.Tag;
 
-    public class bag
+    [XmlType("bag")]
+    public class TagBag
     {
         private string m_sBag_Id;
         private List<EarTag> m_lTags;
 
-        public bag() { Initialize(String.Empty); }
-        public bag(String bag_id){ Initialize(bag_id); }
+        public TagBag() { Initialize(String.Empty); }
+        public TagBag(String bag_id){ Initialize(bag_id); }
 
         private void Initialize(String bag_id)
         {

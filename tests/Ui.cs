@@ -1,0 +1,68 @@
+using System;
+using System.Collections.Concurrent;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace GestorSR2010.Tests
+{
+    /// <summary>
+    /// Runs every Windows Forms step of the tests on one long-lived UI thread, pumps its messages
+    /// while waiting, and answers the modal dialogs the program opens.
+    /// </summary>
+    public static class Ui
+    {
+        private static readonly BlockingCollection<Action> work = new BlockingCollection<Action>();
+
+        static Ui()
+        {
+            // The program reads its data files beside the running .exe, which is the test host.
+            foreach (string file in new[] { "ConfigGestor2010.xml", "proprietario.xml" })
+                System.IO.File.Copy(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, file), System.IO.Path.Combine(Application.StartupPath, file), true);
+            Thread t = new Thread(() => { foreach (Action a in work.GetConsumingEnumerable()) a(); });
+            t.IsBackground = true;
+            t.SetApartmentState(ApartmentState.STA);
+            t.Start();
+        }
+
+        public static void Run(Action action)
+        {
+            Exception error = null;
+            ManualResetEvent done = new ManualResetEvent(false);
+            work.Add(() => { try { action(); } catch (Exception e) { error = e; } finally { done.Set(); } });
+            done.WaitOne();
+            if (error != null) throw new Exception(error.Message, error);
+        }
+
+        /// <summary>Pumps messages until the condition holds or the time runs out.</summary>
+        public static bool Until(Func<bool> condition, int milliseconds = 20000)
+        {
+            DateTime end = DateTime.Now.AddMilliseconds(milliseconds);
+            while (!condition())
+            {
+                if (DateTime.Now > end) return false;
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+            return true;
+        }
+
+        public static T Get<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
+        }
+
+        public static object Call(object owner, string name, params object[] args)
+        {
+            return owner.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(owner, args);
+        }
+
+        public static void Click(object owner, string button)
+        {
+            Get<Button>(owner, button).PerformClick();
+        }
+    }
+}
