@@ -199,7 +199,7 @@ namespace Gestor_SR_2010
           long lenght = readSession.Length;
           long pos = 0;
           
-          while (!(pos > lenght))
+          while (pos < lenght)
           {
              readSession.Position = pos;
              int i2 = 0;
@@ -215,7 +215,7 @@ namespace Gestor_SR_2010
 
                 if (codePais.Contains(country)) lista.Add(codeeid);
 
-             pos++;
+             pos += 8;
 
           }
           this.serialPort1.DataReceived += new SerialDataReceivedEventHandler(this.serialPort1_DataReceived);

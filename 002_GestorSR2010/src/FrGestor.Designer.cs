@@ -459,7 +459,7 @@
             this.cbporta.TabIndex = 9;
             this.cbporta.FormattingEnabled = true;
             this.cbporta.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.cbporta_KeyPress);
-            this.cbporta.MouseClick += new System.Windows.Forms.MouseEventHandler(this.cbporta_MouseClick);
+            this.cbporta.MouseDown += new System.Windows.Forms.MouseEventHandler(this.cbporta_MouseClick);
             // 
             // label5
             // 

@@ -896,6 +896,7 @@ namespace Gestor_SR_2010
                                     trêsPontosTimer.Enabled = true;
                                 };
                                 this.Invoke(Actualiza_Tx_De_Busca_De_Leitor_Vazio);
+                                Porta = PortaCOM;
                                 Inicia_Conexao();
                                 e.Result = b_connectedarduino;
                                 return;
