@@ -3,6 +3,7 @@ using System.Collections.Concurrent;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
+using Gestor_SR_2010;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -60,9 +61,45 @@ namespace GestorSR2010.Tests
             return owner.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(owner, args);
         }
 
+        /// <summary>Clicks a button as a person would: on its tab page, brought to the front.</summary>
         public static void Click(object owner, string button)
         {
-            Get<Button>(owner, button).PerformClick();
+            Button b = Get<Button>(owner, button);
+            Control page = b.Parent;
+            while (!(page is TabPage)) page = page.Parent;
+            ((TabControl)page.Parent).SelectedTab = (TabPage)page;
+            b.PerformClick();
+        }
+
+        /// <summary>Clicks a tab of the main form, as the form sees a click on tabControl1.</summary>
+        public static void ClickTab(object owner, string page)
+        {
+            TabControl tabs = Get<TabControl>(owner, "tabControl1");
+            tabs.SelectedTab = Get<TabPage>(owner, page);
+            typeof(Control).GetMethod("OnMouseClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(tabs, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 10, 10, 0) });
+        }
+
+        /// <summary>Answers every modal dialog opened on the UI thread, until disposed.</summary>
+        public static IDisposable Answer(DialogResult answer)
+        {
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 300 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form form in new System.Collections.ArrayList(Application.OpenForms))
+                    if (form.Modal) form.DialogResult = answer;
+            };
+            timer.Start();
+            return timer;
+        }
+
+        /// <summary>The main form, shown as the program shows it.</summary>
+        public static FrGestor Gestor()
+        {
+            FrGestor f = new FrGestor();
+            f.Show();
+            Until(() => f.Visible, 2000);
+            return f;
         }
     }
 }
