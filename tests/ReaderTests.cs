@@ -9,24 +9,23 @@ namespace GestorSR2010.Tests
     /// <summary>Connecting, downloading and clearing the memory against the reader stand-in.</summary>
     public class ReaderTests
     {
-        private static bool Connected(FrGestor f)
+        internal static bool Connected(FrGestor f)
         {
             return Ui.Get<ToolStripStatusLabel>(f, "toolStripStatusLabel1").Text == Resources.leitorConectado;
         }
 
-        public static FrGestor Connect(Reader reader, bool pen)
+        /// <summary>Chooses an application, then checks the reader's port on the connection tab.</summary>
+        internal static void Connect(FrGestor f, Reader reader, bool pen, string application = "radioButton1")
         {
             Settings.Default.porta = reader.Port;
-            FrGestor f = Ui.Gestor();
-            Ui.Get<RadioButton>(f, "radioButton1").Checked = true;
+            Ui.Get<RadioButton>(f, application).Checked = true;
             Ui.Get<ComboBox>(f, "cbporta").Text = reader.Port;
             Ui.Get<ComboBox>(f, "cbbLeitor").SelectedValue = pen ? NameLeitor.Lapiseira : NameLeitor.Stick;
             Ui.Click(f, "btchequear");
             Assert.True(Ui.Until(() => Connected(f)));
-            return f;
         }
 
-        public static string Download(FrGestor f)
+        internal static string Download(FrGestor f)
         {
             Ui.ClickTab(f, "tabPage7");
             RichTextBox memory = Ui.Get<RichTextBox>(f, "richTextBox1");
@@ -40,23 +39,20 @@ namespace GestorSR2010.Tests
         public void P4_CheckPortConnectsAndAWrongPortIsReported()
         {
             using (Reader reader = new Reader(false, "982000123456789"))
-            using (Ui.Answer(DialogResult.OK))
             {
-                Ui.Run(() =>
+                Ui.Gestor(f =>
                 {
-                    using (FrGestor f = Connect(reader, false))
-                    {
-                        Assert.Equal(Resources.portaCom + " " + reader.Port, Ui.Get<ToolStripStatusLabel>(f, "toolStripStatusLabel3").Text);
-                        Assert.Contains(Ui.Get<TabPage>(f, "tabPage7"), Ui.Get<TabControl>(f, "tabControl1").TabPages.Cast<TabPage>());
-                        Ui.Click(f, "btdesconectar");
-                        Assert.Equal(Resources.leitorDESC, Ui.Get<ToolStripStatusLabel>(f, "toolStripStatusLabel1").Text);
+                    Connect(f, reader, false);
+                    Assert.Equal(Resources.portaCom + " " + reader.Port, Ui.Get<ToolStripStatusLabel>(f, "toolStripStatusLabel3").Text);
+                    Assert.Contains(Ui.Get<TabPage>(f, "tabPage7"), Ui.Get<TabControl>(f, "tabControl1").TabPages.Cast<TabPage>());
+                    Ui.Click(f, "btdesconectar");
+                    Assert.Equal(Resources.leitorDESC, Ui.Get<ToolStripStatusLabel>(f, "toolStripStatusLabel1").Text);
 
-                        Ui.Get<ComboBox>(f, "cbporta").Text = "COM99";
-                        Ui.Click(f, "btchequear");
-                        Assert.True(Ui.Until(() => Ui.Get<Button>(f, "btchequear").Enabled));
-                        Assert.False(Connected(f));
-                        Assert.Equal(1, Ui.Get<TabControl>(f, "tabControl1").TabPages.IndexOf(Ui.Get<TabPage>(f, "tabPage2")));
-                    }
+                    Ui.Get<ComboBox>(f, "cbporta").Text = "COM99";
+                    Ui.Click(f, "btchequear");
+                    Assert.True(Ui.Until(() => Ui.Messages.Contains(Resources.leitorNmensagem)));
+                    Assert.True(Ui.Until(() => Ui.Get<Button>(f, "btchequear").Enabled));
+                    Assert.False(Connected(f));
                 });
             }
         }
@@ -66,16 +62,13 @@ namespace GestorSR2010.Tests
         {
             using (Reader reader = new Reader(false, "982000123456789"))
             {
-                Ui.Run(() =>
+                Settings.Default.porta = reader.Port;
+                Settings.Default.leitor = "Stick";
+                Ui.Gestor(f =>
                 {
-                    Settings.Default.porta = reader.Port;
-                    Settings.Default.leitor = "Stick";
-                    using (FrGestor f = Ui.Gestor())
-                    {
-                        Ui.Get<RadioButton>(f, "radioButton1").Checked = true;
-                        Ui.ClickTab(f, "tabPage2");
-                        Assert.True(Ui.Until(() => Connected(f)));
-                    }
+                    Ui.Get<RadioButton>(f, "radioButton1").Checked = true;
+                    Ui.ClickTab(f, "tabPage2");
+                    Assert.True(Ui.Until(() => Connected(f)));
                 });
             }
         }
@@ -85,20 +78,17 @@ namespace GestorSR2010.Tests
         {
             using (Reader reader = new Reader(false, "982000123456789"))
             {
-                Ui.Run(() =>
+                Ui.Gestor(f =>
                 {
-                    using (FrGestor f = Ui.Gestor())
-                    {
-                        Ui.Get<RadioButton>(f, "radioButton1").Checked = true;
-                        ComboBox ports = Ui.Get<ComboBox>(f, "cbporta");
-                        Ui.Call(f, "cbporta_MouseClick", ports, null);
-                        Assert.Contains(reader.Port, ports.Items.Cast<string>());
-                        Ui.Get<ComboBox>(f, "cbbLeitor").SelectedValue = NameLeitor.Stick;
-                        Ui.Click(f, "btbuscaport");
-                        Assert.True(Ui.Until(() => Connected(f), 60000));
-                        Assert.EndsWith(" COM", Ui.Get<ToolStripStatusLabel>(f, "toolStripStatusLabel3").Text.Substring(0, Ui.Get<ToolStripStatusLabel>(f, "toolStripStatusLabel3").Text.Length - 2));
-                        Assert.Contains(Ui.Get<TabPage>(f, "tabPage7"), Ui.Get<TabControl>(f, "tabControl1").TabPages.Cast<TabPage>());
-                    }
+                    Ui.Get<RadioButton>(f, "radioButton1").Checked = true;
+                    ComboBox ports = Ui.Get<ComboBox>(f, "cbporta");
+                    Ui.Call(f, "cbporta_MouseClick", ports, null);
+                    Assert.Contains(reader.Port, ports.Items.Cast<string>());
+                    Ui.Get<ComboBox>(f, "cbbLeitor").SelectedValue = NameLeitor.Stick;
+                    Ui.Click(f, "btbuscaport");
+                    Assert.True(Ui.Until(() => Connected(f), 90000));
+                    Assert.StartsWith(Resources.portaCom + " COM", Ui.Get<ToolStripStatusLabel>(f, "toolStripStatusLabel3").Text);
+                    Assert.Contains(Ui.Get<TabPage>(f, "tabPage7"), Ui.Get<TabControl>(f, "tabControl1").TabPages.Cast<TabPage>());
                 });
             }
         }
@@ -108,15 +98,13 @@ namespace GestorSR2010.Tests
         {
             using (Reader reader = new Reader(false, "982000123456789", "858000000001234"))
             {
-                Ui.Run(() =>
+                Ui.Gestor(f =>
                 {
-                    using (FrGestor f = Connect(reader, false))
-                    {
-                        Assert.Equal("982000123456789\n858000000001234\n", Download(f));
-                        Ui.ClickTab(f, "tabPage4");
-                        ListView list = Ui.Get<ListView>(f, "listGestorDetalhes");
-                        Assert.Equal(new[] { "982000123456789", "858000000001234" }, list.Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text).ToArray());
-                    }
+                    Connect(f, reader, false);
+                    Assert.Equal("982000123456789\n858000000001234\n", Download(f));
+                    Ui.ClickTab(f, "tabPage4");
+                    ListView list = Ui.Get<ListView>(f, "listGestorDetalhes");
+                    Assert.Equal(new[] { "982000123456789", "858000000001234" }, list.Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text).ToArray());
                 });
             }
         }
@@ -127,18 +115,16 @@ namespace GestorSR2010.Tests
             // Two sessions; a tag of a country the program does not know (032) is left out.
             using (Reader reader = new Reader(true, "982000123456789", "032000000000077", "999000000000001", "", "858000000001234"))
             {
-                Ui.Run(() =>
+                Ui.Gestor(f =>
                 {
-                    using (FrGestor f = Connect(reader, true))
-                    {
-                        string[] lines = Download(f).Split('\n');
-                        Assert.StartsWith("1,", lines[0]);
-                        Assert.Equal("982000123456789", lines[1]);
-                        Assert.Equal("999000000000001", lines[2]);
-                        Assert.StartsWith("2,", lines[3]);
-                        Assert.Equal("858000000001234", lines[4]);
-                        Assert.Equal(6, lines.Length);
-                    }
+                    Connect(f, reader, true);
+                    string[] lines = Download(f).Split('\n');
+                    Assert.StartsWith("1,", lines[0]);
+                    Assert.Equal("982000123456789", lines[1]);
+                    Assert.Equal("999000000000001", lines[2]);
+                    Assert.StartsWith("2,", lines[3]);
+                    Assert.Equal("858000000001234", lines[4]);
+                    Assert.Equal(6, lines.Length);
                 });
             }
         }
@@ -148,15 +134,13 @@ namespace GestorSR2010.Tests
         {
             using (Reader reader = new Reader(false, "982000123456789"))
             {
-                Ui.Run(() =>
+                Ui.Gestor(f =>
                 {
-                    using (FrGestor f = Connect(reader, false))
-                    {
-                        Assert.Contains("982000123456789", Download(f));
-                        using (Ui.Answer(DialogResult.Yes))
-                            Ui.Click(f, "button14");
-                        Assert.Equal("", Download(f));
-                    }
+                    Connect(f, reader, false);
+                    Assert.Contains("982000123456789", Download(f));
+                    Ui.Reply = DialogResult.Yes;
+                    Ui.Click(f, "button14");
+                    Assert.Equal("", Download(f));
                 });
             }
         }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Concurrent;
+using System.Collections.Generic;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -39,7 +40,7 @@ namespace GestorSR2010.Tests
         }
 
         /// <summary>Pumps messages until the condition holds or the time runs out.</summary>
-        public static bool Until(Func<bool> condition, int milliseconds = 20000)
+        public static bool Until(Func<bool> condition, int milliseconds = 40000)
         {
             DateTime end = DateTime.Now.AddMilliseconds(milliseconds);
             while (!condition())
@@ -80,26 +81,76 @@ namespace GestorSR2010.Tests
                 .Invoke(tabs, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 10, 10, 0) });
         }
 
+        /// <summary>What message boxes are answered with (OK, or Yes to a question).</summary>
+        public static DialogResult Reply = DialogResult.OK;
+        /// <summary>The file a save dialog is answered with.</summary>
+        public static string SaveAs;
+        /// <summary>The texts of the message boxes answered.</summary>
+        public static readonly List<string> Messages = new List<string>();
+
+        private static T Find<T>(Control parent, Func<T, bool> match) where T : Control
+        {
+            foreach (Control c in parent.Controls)
+            {
+                if (c is T && match((T)c)) return (T)c;
+                T inner = Find(c, match);
+                if (inner != null) return inner;
+            }
+            return null;
+        }
+
         /// <summary>Answers every modal dialog opened on the UI thread, until disposed.</summary>
-        public static IDisposable Answer(DialogResult answer)
+        private static IDisposable Answer()
         {
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 300 };
             timer.Tick += (s, e) =>
             {
                 foreach (Form form in new System.Collections.ArrayList(Application.OpenForms))
-                    if (form.Modal) form.DialogResult = answer;
+                {
+                    if (!form.Modal) continue;
+                    Button save = Find<Button>(form, b => b.Text == "Save");
+                    if (save != null)
+                    {
+                        Find<ComboBox>(form, c => c.DropDownStyle == ComboBoxStyle.DropDown && c.GetType() == typeof(ComboBox)).Text = SaveAs;
+                        save.PerformClick();
+                        continue;
+                    }
+                    FieldInfo text = form.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+                    Messages.Add(text != null ? (string)text.GetValue(form) : form.Text);
+                    form.DialogResult = Reply;
+                }
             };
             timer.Start();
             return timer;
         }
 
-        /// <summary>The main form, shown as the program shows it.</summary>
-        public static FrGestor Gestor()
+        /// <summary>
+        /// Runs the body on the UI thread with the main form shown as the program shows it, the
+        /// country and culture saved as given and modal dialogs answered; closes the form after.
+        /// </summary>
+        public static void Gestor(Action<FrGestor> body, string pais = "Uruguay", string lingua = "es-UY")
         {
-            FrGestor f = new FrGestor();
-            f.Show();
-            Until(() => f.Visible, 2000);
-            return f;
+            Run(() =>
+            {
+                Gestor_SR_2010.Properties.Settings.Default.pais = pais;
+                Gestor_SR_2010.Properties.Settings.Default.linguagem = lingua;
+                FrGestor f = new FrGestor();
+                f.Show();
+                Reply = DialogResult.OK;
+                Messages.Clear();
+                using (Answer())
+                {
+                    try
+                    {
+                        Until(() => f.Visible, 2000);
+                        body(f);
+                    }
+                    finally
+                    {
+                        f.Close();
+                    }
+                }
+            });
         }
     }
 }

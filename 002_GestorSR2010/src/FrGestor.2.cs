@@ -417,6 +417,7 @@ namespace Gestor_SR_2010
                                 if (texto[i].Contains("982") || texto[i].Contains("858") || texto[i].Contains("999") || texto[i].Contains("Grupo")
                                     || texto[i].Contains("000"))
                                 {
+                                    repetidas = false;
                                     if (!checkAceitarRepetidas.Checked) // se não aceitar repetidas
                                     {
                                         if (listregistros.Count > 0)

@@ -136,6 +136,7 @@ namespace Gestor_SR_2010
             this.tbox.Size = new System.Drawing.Size(118, 20);
             this.tbox.TabIndex = 3;
             this.tbox.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            this.tbox.TextChanged += new System.EventHandler(this.tbox_TextChanged);
             // 
             // label
             // 

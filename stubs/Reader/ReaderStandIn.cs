@@ -9,8 +9,8 @@
  *   pen:   V\r -> "V"; read_headers_date\r -> its echo, "id,date,count" a session, "OK";
  *          read_session N\r\n -> "read_session N\r" echoed, 13 header bytes, 8 bytes a tag
  *          (most significant first: country code in bits 38-47, national id in bits 0-37)
- * Any other command is echoed, the bare \r keep-alive is ignored. A line typed on standard input
- * is sent as a live reading; end of input stops the stand-in.
+ * Any other command (B... settings, V to the stick, the bare \r keep-alive) gets no answer. A
+ * line typed on standard input is sent as a live reading; end of input stops the stand-in.
  *
  *   mono ReaderStandIn.exe [--pen] [--port COM7] [--dir FOLDER] memory.txt
  */
@@ -152,7 +152,7 @@ namespace ReaderStandIn
                 sessions.Add(new List<string>());
                 return;
             }
-            if (command == "G")
+            if (!pen && command == "G")
             {
                 text.Append("G\r\n");
                 foreach (List<string> s in sessions)
@@ -186,7 +186,7 @@ namespace ReaderStandIn
                 Send(data.ToArray());
                 return;
             }
-            else
+            else if ((!pen && command == "P") || (pen && command == "V"))
                 text.Append(command + "\r\n");
             Send(Encoding.ASCII.GetBytes(text.ToString()));
         }
