@@ -67,9 +67,25 @@ namespace GestorSR2010.Tests
         {
             Button b = Get<Button>(owner, button);
             Control page = b.Parent;
-            while (!(page is TabPage)) page = page.Parent;
-            ((TabControl)page.Parent).SelectedTab = (TabPage)page;
+            while (page != null && !(page is TabPage)) page = page.Parent;
+            if (page != null) ((TabControl)page.Parent).SelectedTab = (TabPage)page;
             b.PerformClick();
+        }
+
+        /// <summary>Raises one of a control's events as the framework would (OnKeyPress, ...).</summary>
+        public static void Raise(Control control, string method, EventArgs args)
+        {
+            control.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { args.GetType() }, null).Invoke(control, new object[] { args });
+        }
+
+        /// <summary>What the Excel stand-in prints while the action runs.</summary>
+        public static string Excel(Action action)
+        {
+            System.IO.TextWriter console = Console.Out;
+            System.IO.StringWriter output = new System.IO.StringWriter();
+            Console.SetOut(output);
+            try { action(); } finally { Console.SetOut(console); }
+            return output.ToString();
         }
 
         /// <summary>Clicks a tab of the main form, as the form sees a click on tabControl1.</summary>
@@ -85,6 +101,8 @@ namespace GestorSR2010.Tests
         public static DialogResult Reply = DialogResult.OK;
         /// <summary>The file a save dialog is answered with.</summary>
         public static string SaveAs;
+        /// <summary>What to do with a dialog of the program's own (an export form, the producers).</summary>
+        public static Action<Form> OnDialog;
         /// <summary>The texts of the message boxes answered.</summary>
         public static readonly List<string> Messages = new List<string>();
 
@@ -103,11 +121,25 @@ namespace GestorSR2010.Tests
         private static IDisposable Answer()
         {
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 300 };
+            HashSet<Form> handled = new HashSet<Form>();
             timer.Tick += (s, e) =>
             {
                 foreach (Form form in new System.Collections.ArrayList(Application.OpenForms))
                 {
-                    if (!form.Modal) continue;
+                    if (!form.Modal || handled.Contains(form)) continue;
+                    if (form.GetType().Assembly == typeof(FrGestor).Assembly)
+                    {
+                        handled.Add(form);
+                        Action<Form> action = OnDialog;
+                        OnDialog = null;
+                        // Run from the dialog's own loop, so that this timer answers what it opens.
+                        form.BeginInvoke((Action)(() =>
+                        {
+                            if (action != null) action(form);
+                            form.Close();
+                        }));
+                        continue;
+                    }
                     Button save = Find<Button>(form, b => b.Text == "Save");
                     if (save != null)
                     {
@@ -137,6 +169,7 @@ namespace GestorSR2010.Tests
                 FrGestor f = new FrGestor();
                 f.Show();
                 Reply = DialogResult.OK;
+                OnDialog = null;
                 Messages.Clear();
                 using (Answer())
                 {

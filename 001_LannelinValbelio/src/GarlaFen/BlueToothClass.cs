@@ -67,7 +67,7 @@ namespace Lannelin.Valbelio.GarlaFen {
                 if(subkeynames != null)
                     foreach(string subkeyname in subkeynames)
                         addFoundPortsToList(regkey.OpenSubKey(subkeyname), ref Ports, ref adress);
-                if(regkey.Name.EndsWith("Device Parameters")) {
+                if(regkey.Name.EndsWith("Device Parameters", StringComparison.OrdinalIgnoreCase)) {
                     var temp = System.Convert.ToString(regkey.GetValue("PortName"));
                     var relTemp = System.Convert.ToString(regkey.GetValue("Bluetooth_UniqueID"));
                     if(!String.IsNullOrEmpty(temp))
