@@ -19,6 +19,12 @@ namespace GestorSR2010.Tests
             Environment.SetEnvironmentVariable("BLUETOOTH_DEVICES", file);
         }
 
+        /// <summary>Each test starts and ends with no radio and no paired device.</summary>
+        public BluetoothTests()
+        {
+            Dispose();
+        }
+
         public void Dispose()
         {
             Environment.SetEnvironmentVariable("BLUETOOTH_DEVICES", null);
