@@ -201,7 +201,7 @@ namespace GestorSR2010.Tests
         [Fact]
         public void P12_P13_ProducerIsSavedEditedFoundAndExportedWithTheLine()
         {
-            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "proprietario.xml"), Path.Combine(Application.StartupPath, "proprietario.xml"), true);
+            Ui.DataFiles();
             using (Reader reader = new Reader(false, "982000123456789"))
             {
                 Ui.Gestor(f =>

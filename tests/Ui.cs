@@ -21,13 +21,21 @@ namespace GestorSR2010.Tests
 
         static Ui()
         {
-            // The program reads its data files beside the running .exe, which is the test host.
-            foreach (string file in new[] { "ConfigGestor2010.xml", "proprietario.xml" })
-                System.IO.File.Copy(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, file), System.IO.Path.Combine(Application.StartupPath, file), true);
+            DataFiles();
             Thread t = new Thread(() => { foreach (Action a in work.GetConsumingEnumerable()) a(); });
             t.IsBackground = true;
             t.SetApartmentState(ApartmentState.STA);
             t.Start();
+        }
+
+        /// <summary>
+        /// Puts the program's data files, as shipped, beside the running .exe (the test host),
+        /// where the program reads them.
+        /// </summary>
+        public static void DataFiles()
+        {
+            foreach (string file in new[] { "ConfigGestor2010.xml", "proprietario.xml" })
+                System.IO.File.Copy(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, file), System.IO.Path.Combine(Application.StartupPath, file), true);
         }
 
         public static void Run(Action action)

@@ -59,13 +59,22 @@ namespace InTheHand.Net.Sockets
 
     public class BluetoothClient
     {
+        /// <summary>The devices file, or null when there is none (no radio).</summary>
+        internal static string DevicesFile
+        {
+            get
+            {
+                string file = Environment.GetEnvironmentVariable("BLUETOOTH_DEVICES");
+                return !string.IsNullOrEmpty(file) && File.Exists(file) ? file : null;
+            }
+        }
+
         public BluetoothDeviceInfo[] DiscoverDevices()
         {
             List<BluetoothDeviceInfo> devices = new List<BluetoothDeviceInfo>();
-            string file = Environment.GetEnvironmentVariable("BLUETOOTH_DEVICES");
-            if (string.IsNullOrEmpty(file) || !File.Exists(file))
+            if (DevicesFile == null)
                 return devices.ToArray();
-            foreach (string line in File.ReadAllLines(file))
+            foreach (string line in File.ReadAllLines(DevicesFile))
             {
                 string[] f = line.Split(';');
                 if (f.Length < 4)
@@ -83,11 +92,7 @@ namespace InTheHand.Net.Bluetooth
     {
         public static BluetoothRadio PrimaryRadio
         {
-            get
-            {
-                string file = Environment.GetEnvironmentVariable("BLUETOOTH_DEVICES");
-                return (!string.IsNullOrEmpty(file) && File.Exists(file)) ? new BluetoothRadio() : null;
-            }
+            get { return BluetoothClient.DevicesFile != null ? new BluetoothRadio() : null; }
         }
     }
 
