@@ -149,6 +149,47 @@ namespace GestorSR2010.Tests
         }
 
         [Fact]
+        public void P10_VirtualKeyboardTypesEachReadingIntoTheFocusedBox()
+        {
+            using (Reader reader = new Reader(false))
+            {
+                Ui.Gestor(f =>
+                {
+                    ReaderTests.Connect(f, reader, false, "radioButton3");
+                    Ui.Get<CheckBox>(f, "checkLEITURA").Checked = true;
+                    Ui.Click(f, "btiniciarteclado");
+                    // The focused box stands for another application's.
+                    Ui.ClickTab(f, "tabPage2");
+                    TextBox box = Ui.Get<TextBox>(f, "txtNomedisp");
+                    box.ReadOnly = false;
+                    box.Text = "";
+                    box.Focus();
+                    int enters = 0;
+                    box.KeyDown += (s, e) => { if (e.KeyCode == Keys.Enter) enters++; };
+
+                    System.IO.Ports.SerialPort port = Ui.Get<System.IO.Ports.SerialPort>(f, "serialPort1");
+                    Action read = () =>
+                    {
+                        Assert.True(Ui.Until(() => port.BytesToRead > 0));
+                        System.Threading.Thread received = new System.Threading.Thread(() => Ui.Call(f, "serialPort1_DataReceived", port, null));
+                        received.Start();
+                        Assert.True(Ui.Until(() => !received.IsAlive));
+                        Ui.Until(() => false, 500);
+                    };
+                    reader.Send("982000123456789");
+                    read();
+                    Assert.Equal("982000123456789", box.Text);
+                    Assert.Equal(1, enters);
+
+                    Ui.Click(f, "btPararTeclado");
+                    reader.Send("858000000001234");
+                    read();
+                    Assert.Equal("982000123456789", box.Text);
+                });
+            }
+        }
+
+        [Fact]
         public void P11_GuideDropsRepeatsChecksItsFieldsAndWritesTheFile()
         {
             using (Reader reader = new Reader(false, "#982000123456789", "#982000123456790", "#982000123456789", "#000000000000001", "#982000123456789", "#858000000001234"))
@@ -208,12 +249,19 @@ namespace GestorSR2010.Tests
                 {
                     ReaderTests.Connect(f, reader, false, "radioButton4");
                     Ui.ClickTab(f, "tabPage8");
-                    Ui.Click(f, "button2");
-                    Ui.Get<TextBox>(f, "textSiglaProp").Text = "AB";
-                    Ui.Get<TextBox>(f, "textSigleEsta").Text = "ABE";
-                    Ui.Get<TextBox>(f, "textProp").Text = "Juan Perez";
-                    Ui.Get<TextBox>(f, "textestablecimento").Text = "La Loma";
-                    Ui.Click(f, "btsalvar");
+                    // A search on the register as shipped finds nobody.
+                    Ui.Raise(Ui.Get<TextBox>(f, "textbuscasigla"), "OnKeyPress", new KeyPressEventArgs('A'));
+                    Assert.Equal("", Ui.Get<TextBox>(f, "textProp").Text);
+                    Action<string, string, string, string> nuevo = (siglaProp, siglaEsta, nome, faz) =>
+                    {
+                        Ui.Click(f, "button2");
+                        Ui.Get<TextBox>(f, "textSiglaProp").Text = siglaProp;
+                        Ui.Get<TextBox>(f, "textSigleEsta").Text = siglaEsta;
+                        Ui.Get<TextBox>(f, "textProp").Text = nome;
+                        Ui.Get<TextBox>(f, "textestablecimento").Text = faz;
+                        Ui.Click(f, "btsalvar");
+                    };
+                    nuevo("AB", "ABE", "Juan Perez", "La Loma");
                     Assert.False(Ui.Get<TextBox>(f, "textProp").Enabled);
                     Assert.Contains(Ui.Get<TabPage>(f, "tabPage9"), Ui.Get<TabControl>(f, "tabControl1").TabPages.Cast<TabPage>());
 
@@ -223,6 +271,12 @@ namespace GestorSR2010.Tests
                     string xml = File.ReadAllText(Path.Combine(Application.StartupPath, "proprietario.xml"));
                     Assert.Contains("faz=\"San Jose\"", xml);
                     Assert.DoesNotContain("La Loma", xml);
+
+                    // Nuevo after an edit adds a producer; the edited one stays.
+                    nuevo("CD", "CDE", "Ana Gomez", "El Sol");
+                    xml = File.ReadAllText(Path.Combine(Application.StartupPath, "proprietario.xml"));
+                    Assert.Contains("nome=\"Juan Perez\" faz=\"San Jose\"", xml);
+                    Assert.Contains("siglaprop=\"CD\" siglaesta=\"CDE\" nome=\"Ana Gomez\" faz=\"El Sol\"", xml);
 
                     Ui.Get<TextBox>(f, "textProp").Text = "";
                     Ui.OnDialog = form =>

@@ -25,16 +25,13 @@ namespace Gestor_SR_2010
             InitializeComponent();
             DataSet ds = new DataSet();
             ds.ReadXml(Application.StartupPath + @"\proprietario.xml");
-            if (ds.Tables.Count > 0)
+            foreach (DataRow dr in ds.Tables[0].Rows)
             {
-                foreach (DataRow dr in ds.Tables[0].Rows)
-                {
-                    ListViewItem item = new ListViewItem(dr["siglaprop"].ToString());
-                    item.SubItems.Add(dr["siglaesta"].ToString());
-                    item.SubItems.Add(dr["nome"].ToString());
-                    item.SubItems.Add(dr["faz"].ToString());
-                    listProdutores.Items.Add(item);
-                }
+                ListViewItem item = new ListViewItem(dr["siglaprop"].ToString());
+                item.SubItems.Add(dr["siglaesta"].ToString());
+                item.SubItems.Add(dr["nome"].ToString());
+                item.SubItems.Add(dr["faz"].ToString());
+                listProdutores.Items.Add(item);
             }
         }
 

@@ -491,7 +491,7 @@ namespace Gestor_SR_2010
             textestablecimento.Clear();
             textSiglaProp.Focus();
             btsalvar.Visible = true;
-            
+            pysiglaP = string.Empty;
         }
 
         private void button3_Click_1(object sender, EventArgs e)
