@@ -178,10 +178,8 @@ namespace Gestor_SR_2010
                         recebe2 = recebido.Replace("\r", string.Empty);
                         this.Invoke((MethodInvoker)delegate
                         {
-                            if (checkLEITURA.Checked == true && recebe2.Substring(0, 1) != "*")
-                                SendKeys.Send(recebe2 + Char.ConvertFromUtf32(13));
-                            else if (recebe2.Substring(0, 1) != "*")
-                                SendKeys.Send(recebe2);
+                            if (recebe2.Substring(0, 1) != "*")
+                                SendKeys.Send(checkLEITURA.Checked == true ? recebe2 + Char.ConvertFromUtf32(13) : recebe2);
                         });
                         recebe2 = "";
                     }
