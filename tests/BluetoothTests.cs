@@ -35,14 +35,18 @@ namespace GestorSR2010.Tests
         public void L5_PairingTakesTheDevicePinAndRegistersItsPort()
         {
             Assert.False(BlueToothClass.SeeDeviceExists());
-            Devices("00A1B2C3D4E5;Stick 1234;1234;COM41", "00A1B2C3D4E6;Stick default;default;COM42", "00A1B2C3D4E7;Otro;9999;COM43");
+            // The last device pairs but gives no serial port.
+            Devices("00A1B2C3D4E5;Stick 1234;1234;COM41", "00A1B2C3D4E6;Stick default;default;COM42", "00A1B2C3D4E7;Otro;9999;");
             Assert.True(BlueToothClass.SeeDeviceExists());
             Assert.Equal(new[] { "00A1B2C3D4E5", "00A1B2C3D4E6", "00A1B2C3D4E7" }, BlueToothClass.GetDevicesBluetooth().Select(d => d.BluetoothAddress).ToArray());
             Assert.All(BlueToothClass.GetDevicesBluetooth(), d => Assert.Equal("", d.BluetoothPort));
 
-            Assert.True(BlueToothClass.Pairbluetooth("00A1B2C3D4E5", "default"));
-            Assert.True(BlueToothClass.Pairbluetooth("00A1B2C3D4E6", "1234"));
-            Assert.False(BlueToothClass.Pairbluetooth("00A1B2C3D4E7", "1234"));
+            // The code given is the one tried.
+            Assert.False(BlueToothClass.Pairbluetooth("00A1B2C3D4E5", "default"));
+            Assert.True(BlueToothClass.Pairbluetooth("00A1B2C3D4E5", "1234"));
+            Assert.False(BlueToothClass.Pairbluetooth("00A1B2C3D4E6", "1234"));
+            Assert.True(BlueToothClass.Pairbluetooth("00A1B2C3D4E6", "default"));
+            Assert.True(BlueToothClass.Pairbluetooth("00A1B2C3D4E7", "9999"));
             Assert.False(BlueToothClass.Pairbluetooth("00FFFFFFFFFF", "1234"));
             Assert.Equal(new[] { "COM41", "COM42", "" }, BlueToothClass.GetDevicesBluetooth().Select(d => d.BluetoothPort).ToArray());
         }
@@ -52,7 +56,8 @@ namespace GestorSR2010.Tests
         {
             using (Reader reader = new Reader(false, "982000123456789"))
             {
-                Devices("00A1B2C3D4E5;Valbelio Stick;1234;" + reader.Port);
+                // Paired first with no serial port: the search gives up and says so.
+                Devices("00A1B2C3D4E5;Valbelio Stick;1234;");
                 Settings.Default.porta = "COM98";
                 Settings.Default.leitor = "Stick";
                 Ui.Gestor(f =>
@@ -60,6 +65,11 @@ namespace GestorSR2010.Tests
                     Ui.Get<RadioButton>(f, "radioButton1").Checked = true;
                     Ui.ClickTab(f, "tabPage2");
                     Assert.True(Ui.Until(() => Ui.Get<Button>(f, "btBluetooth").Enabled));
+                    Ui.Messages.Clear();
+                    Ui.Click(f, "btBluetooth");
+                    Assert.True(Ui.Until(() => Ui.Messages.Contains(Resources.leitorNmensagem)));
+                    Assert.True(Ui.Until(() => Ui.Get<Button>(f, "btBluetooth").Enabled));
+                    Devices("00A1B2C3D4E5;Valbelio Stick;1234;" + reader.Port);
                     Settings.Default.porta = reader.Port;
                     Ui.Click(f, "btBluetooth");
                     Assert.True(Ui.Until(() => ReaderTests.Connected(f)));

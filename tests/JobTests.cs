@@ -94,8 +94,8 @@ namespace GestorSR2010.Tests
                     Assert.Contains("Excel: Gestor SR R3C6 = 01", excel);
                     string[] txt = Export(f, "button15", "Radiotexto", Temp(".txt")).Split(new[] { Environment.NewLine }, StringSplitOptions.None);
                     Assert.Equal("982000123456789".PadRight(20) + date.PadRight(20) + "10:30".PadRight(20) + "123456".PadRight(20) + "Hembra".PadRight(20) + "01 - Sanitario".PadRight(20), txt[0]);
-                    Assert.Equal("", txt[1]);
-                    Assert.StartsWith("858000000001234", txt[2]);
+                    Assert.StartsWith("858000000001234", txt[1]);
+                    Assert.Equal(3, txt.Length);
 
                     Ui.Reply = DialogResult.Yes;
                     Ui.Click(f, "button13");
@@ -115,17 +115,24 @@ namespace GestorSR2010.Tests
                 Ui.Gestor(f =>
                 {
                     ReaderTests.Connect(f, reader, false);
+                    // A second click on the tab must not handle each reading twice.
+                    Ui.ClickTab(f, "tabPage3");
                     Ui.ClickTab(f, "tabPage3");
                     Ui.Get<CheckBox>(f, "checkLinha").Checked = true;
                     Ui.Get<TextBox>(f, "textDetalheLinha").Text = "lote 4";
                     ListView list = Ui.Get<ListView>(f, "listViewLinha");
+                    // An empty list goes to Excel with nothing written.
+                    Assert.Equal("", Export(f, "button9", "radioExcel", null));
+                    Assert.Equal("es-UY", System.Threading.Thread.CurrentThread.CurrentCulture.Name);
 
                     System.IO.Ports.SerialPort port = Ui.Get<System.IO.Ports.SerialPort>(f, "serialPort1");
                     reader.Send("982000123456789");
                     Assert.True(Ui.Until(() => port.BytesToRead > 0));
                     System.Threading.Thread received = new System.Threading.Thread(() => Ui.Call(f, "serialPort1_DataReceived", port, null));
                     received.Start();
-                    Assert.True(Ui.Until(() => list.Items.Count == 1));
+                    Assert.True(Ui.Until(() => !received.IsAlive));
+                    Ui.Until(() => false, 500);
+                    Assert.Single(list.Items);
                     Assert.Equal("982000123456789", list.Items[0].SubItems[1].Text.Trim());
                     Assert.Equal("lote 4", list.Items[0].SubItems[3].Text);
 
@@ -138,8 +145,8 @@ namespace GestorSR2010.Tests
 
                     Check(list, 1);
                     string[] txt = Export(f, "button9", "Radiotexto", Temp(".txt")).Split(new[] { Environment.NewLine }, StringSplitOptions.None);
-                    Assert.Equal("", txt[0]);
-                    Assert.StartsWith("858000000001234".PadRight(20) + Ui.Get<DateTimePicker>(f, "dateLinha").Text.PadRight(20) + "lote 4", txt[1]);
+                    Assert.StartsWith("858000000001234".PadRight(20) + Ui.Get<DateTimePicker>(f, "dateLinha").Text.PadRight(20) + "lote 4", txt[0]);
+                    Assert.Equal(2, txt.Length);
 
                     Ui.Reply = DialogResult.Yes;
                     Ui.Click(f, "button8");
@@ -221,6 +228,9 @@ namespace GestorSR2010.Tests
                     string date = Ui.Get<DateTimePicker>(f, "dateGuia").Value.ToString("ddMMyyyy");
 
                     Ui.Click(f, "button25");
+                    Ui.Get<TextBox>(f, "textcaminhoguia").Text = "";
+                    Ui.Click(f, "button29");
+                    Assert.Contains("Debe elegir el archivo de la guía", Ui.Messages);
                     string file = Temp(".txt");
                     Ui.Get<TextBox>(f, "textcaminhoguia").Text = file;
                     Ui.Click(f, "button29");
@@ -251,6 +261,7 @@ namespace GestorSR2010.Tests
                     Ui.ClickTab(f, "tabPage8");
                     // A search on the register as shipped finds nobody.
                     Ui.Raise(Ui.Get<TextBox>(f, "textbuscasigla"), "OnKeyPress", new KeyPressEventArgs('A'));
+                    Assert.True(Ui.Until(() => !Ui.Get<TextBox>(f, "textProp").Enabled));
                     Assert.Equal("", Ui.Get<TextBox>(f, "textProp").Text);
                     Action<string, string, string, string> nuevo = (siglaProp, siglaEsta, nome, faz) =>
                     {
@@ -265,10 +276,17 @@ namespace GestorSR2010.Tests
                     Assert.False(Ui.Get<TextBox>(f, "textProp").Enabled);
                     Assert.Contains(Ui.Get<TabPage>(f, "tabPage9"), Ui.Get<TabControl>(f, "tabControl1").TabPages.Cast<TabPage>());
 
+                    // Editing one field keeps the others.
                     Ui.Click(f, "button3");
-                    Ui.Get<TextBox>(f, "textestablecimento").Text = "San Jose";
+                    Ui.Get<TextBox>(f, "textProp").Text = "Juan Perez Gomez";
                     Ui.Click(f, "btsalvar");
                     string xml = File.ReadAllText(Path.Combine(Application.StartupPath, "proprietario.xml"));
+                    Assert.Contains("nome=\"Juan Perez Gomez\" faz=\"La Loma\"", xml);
+                    Ui.Click(f, "button3");
+                    Ui.Get<TextBox>(f, "textProp").Text = "Juan Perez";
+                    Ui.Get<TextBox>(f, "textestablecimento").Text = "San Jose";
+                    Ui.Click(f, "btsalvar");
+                    xml = File.ReadAllText(Path.Combine(Application.StartupPath, "proprietario.xml"));
                     Assert.Contains("faz=\"San Jose\"", xml);
                     Assert.DoesNotContain("La Loma", xml);
 
@@ -290,10 +308,11 @@ namespace GestorSR2010.Tests
                     Assert.Equal("Juan Perez", Ui.Get<TextBox>(f, "textProp").Text);
                     Ui.Get<TextBox>(f, "textProp").Text = "";
                     Ui.Raise(Ui.Get<TextBox>(f, "textbuscasigla"), "OnKeyPress", new KeyPressEventArgs('\r'));
-                    Assert.Equal("Juan Perez", Ui.Get<TextBox>(f, "textProp").Text);
+                    Assert.True(Ui.Until(() => Ui.Get<TextBox>(f, "textProp").Text == "Juan Perez"));
 
                     // P13: the line reading of Paraguay, exported with the producer.
                     Ui.ClickTab(f, "tabPage9");
+                    Assert.DoesNotContain("R6C", Export(f, "button4", "radioExcel", null));
                     Ui.Get<ComboBox>(f, "comboCategoria").SelectedIndex = 0;
                     Ui.Get<ComboBox>(f, "comboTipo").SelectedIndex = 1;
                     Ui.Get<TextBox>(f, "textlinhaPY").Text = "982000123456789";
@@ -335,7 +354,7 @@ namespace GestorSR2010.Tests
                     Ui.ClickTab(f, "tabPage8");
                     Ui.Get<TextBox>(f, "textbuscasigla").Text = "CD";
                     Ui.Raise(Ui.Get<TextBox>(f, "textbuscasigla"), "OnKeyPress", new KeyPressEventArgs('\r'));
-                    Assert.Equal("Ana", Ui.Get<TextBox>(f, "textProp").Text);
+                    Assert.True(Ui.Until(() => Ui.Get<TextBox>(f, "textProp").Text == "Ana"));
                     ReaderTests.Download(f);
                     Ui.ClickTab(f, "tabPage10");
                     ListView list = Ui.Get<ListView>(f, "listViewdetallepy");
@@ -439,8 +458,15 @@ namespace GestorSR2010.Tests
                     xml.LoadXml(Export(f, "button51", "radioXML", Temp(".xml")));
                     Assert.Equal("2025-01-02", xml.SelectSingleNode("/animals/animal/fecha_nacimiento").InnerText);
                     Assert.Equal("001", xml.SelectSingleNode("/animals/animal/id").InnerText);
-                    Assert.Equal("858000000001234 " + Ui.Get<DateTimePicker>(f, "dateTimePicker2").Text + " Nelore Macho  ",
-                        Export(f, "button51", "Radiotexto", Temp(".txt")).Split(new[] { Environment.NewLine }, StringSplitOptions.None)[1]);
+                    Assert.Equal("858000000001234 " + Ui.Get<DateTimePicker>(f, "dateTimePicker2").Text + " Nelore Macho  " + Environment.NewLine,
+                        Export(f, "button51", "Radiotexto", Temp(".txt")));
+
+                    // A download while the reader is off leaves the button on and the wait cursor off.
+                    reader.Dispose();
+                    Ui.ClickTab(f, "tabPage13");
+                    Ui.Click(f, "btdescarregabastao");
+                    Assert.True(Ui.Get<Button>(f, "btdescarregabastao").Enabled);
+                    Assert.False(Application.UseWaitCursor);
                 }, "Bolivia", "es-BO");
             }
         }

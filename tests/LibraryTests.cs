@@ -70,6 +70,11 @@ namespace GestorSR2010.Tests
             Assert.True(e1 == "UY1");
             Assert.True("UY2" != e1);
             Assert.False(e1.Equals(null));
+            EarTag none = null;
+            Assert.False(none == e1);
+            Assert.True(none != e1);
+            Assert.False(none == "UY1");
+            Assert.True(none == (EarTag)null);
             Assert.Equal(string.Empty, new EarTag(null, null, null, null, null).ToString());
         }
 

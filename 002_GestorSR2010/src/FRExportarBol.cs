@@ -66,8 +66,7 @@ namespace Gestor_SR_2010
         }
         /// <summary>
         /// Each checked item becomes one line holding its columns from 1 onward, each followed by a
-        /// single space, so every line ends with a trailing space. Unchecked items still write an
-        /// empty line.
+        /// single space, so every line ends with a trailing space. Unchecked items write nothing.
         /// </summary>
         private void carregaArquivo(ListView _list)
         {
@@ -80,8 +79,8 @@ namespace Gestor_SR_2010
             {
                 string s = o.FileName.ToString();
                 FileStream sw = new FileStream(s, System.IO.FileMode.Create,FileAccess.ReadWrite);
-                // ASCII output turns every non-ASCII character into a question mark.
-                TextWriter tw = new StreamWriter(sw, System.Text.Encoding.ASCII);
+                // UTF-8 without a byte order mark keeps accented letters as they are.
+                TextWriter tw = new StreamWriter(sw, new System.Text.UTF8Encoding(false));
 
                 for (int k = 0; k < _list.Items.Count; k++)
                 {
@@ -89,8 +88,8 @@ namespace Gestor_SR_2010
                     {
                         for (int j = 1; j < _list.Columns.Count; j++)
                             tw.Write(_list.Items[k].SubItems[j].Text + " ");
+                        tw.WriteLine("");
                     }
-                    tw.WriteLine("");
                 }
                 tw.Flush();
                 tw.Close();
@@ -100,75 +99,81 @@ namespace Gestor_SR_2010
         }
         /// <summary>
         /// Follows the same layout as the Excel export in FrExportar, but without per-column rules.
-        /// Header cells go in row 1 wherever the first item's cell is non-empty, so the list must
-        /// not be empty, and checked items are packed from row 2 down.
+        /// Header cells go in row 1 wherever the first item's cell is non-empty (none for an empty
+        /// list), and checked items are packed from row 2 down.
         /// </summary>
         private void carregaXLS(ListView _list)
         {
             CultureInfo currentCulture = thisThread.CurrentCulture;
             thisThread.CurrentCulture = new CultureInfo("en-US");
-            int NUmLinha = 0;
-            Microsoft.Office.Interop.Excel.Application app = null;
-            Workbook workBook = null;
-            Worksheet workSheet = null;
-            Sheets sheets = null;
-            Range range = null;
-            object oMissing = Missing.Value;
-            //inicializar o Excell
-            app = new ApplicationClass();
-            app.Visible = true;// mostrar ao utilizador
-            app.UserControl = true;
-            object oMode = Missing.Value;
-            workBook = app.Workbooks.Add(oMissing); //documentos que devem ser abertos pelo novo livro de trabalho. Se omitido, o padrão para o número de livros de trabalho em novos livros de trabalho será usada
-            sheets = app.Worksheets;
-            workSheet = (Worksheet)sheets.get_Item(1); //designa o 1ºtab
-            workSheet.Name = "Gestor SR";
-
-            for (int j = 1; j < _list.Columns.Count; j++)
+            try
             {
-                range = (Range)workSheet.Cells[1, j];
-                range.Columns.Cells.Font.Bold = true;
-                range.Columns.Cells.Font.Size = 12;
-                range.HorizontalAlignment = XlHAlign.xlHAlignCenter;
-                if (_list.Items[0].SubItems[j].Text != "")
-                    range.Value2 = _list.Columns[j].Text;
-            }
+                int NUmLinha = 0;
+                Microsoft.Office.Interop.Excel.Application app = null;
+                Workbook workBook = null;
+                Worksheet workSheet = null;
+                Sheets sheets = null;
+                Range range = null;
+                object oMissing = Missing.Value;
+                //inicializar o Excell
+                app = new ApplicationClass();
+                app.Visible = true;// mostrar ao utilizador
+                app.UserControl = true;
+                object oMode = Missing.Value;
+                workBook = app.Workbooks.Add(oMissing); //documentos que devem ser abertos pelo novo livro de trabalho. Se omitido, o padrão para o número de livros de trabalho em novos livros de trabalho será usada
+                sheets = app.Worksheets;
+                workSheet = (Worksheet)sheets.get_Item(1); //designa o 1ºtab
+                workSheet.Name = "Gestor SR";
 
-            for (int k = 0; k < _list.Items.Count; k++)
-            {
-                if (_list.Items[k].Checked)
+                for (int j = 1; j < _list.Columns.Count; j++)
                 {
-                    for (int j = 1; j < _list.Columns.Count; j++)
+                    range = (Range)workSheet.Cells[1, j];
+                    range.Columns.Cells.Font.Bold = true;
+                    range.Columns.Cells.Font.Size = 12;
+                    range.HorizontalAlignment = XlHAlign.xlHAlignCenter;
+                    if (_list.Items.Count > 0 && _list.Items[0].SubItems[j].Text != "")
+                        range.Value2 = _list.Columns[j].Text;
+                }
+
+                for (int k = 0; k < _list.Items.Count; k++)
+                {
+                    if (_list.Items[k].Checked)
                     {
-                        if (_list.Items[k].Checked)
+                        for (int j = 1; j < _list.Columns.Count; j++)
                         {
-                            range = (Range)workSheet.Cells[NUmLinha + 2, j];
-                            range.HorizontalAlignment = XlHAlign.xlHAlignCenter;
-                            // Values over 14 characters get the 15-digit zero-padded format and a
-                            // width of 17. Other values get a width of the header length plus 6,
-                            // so a "Sexo" column becomes 10 wide. Every cell sets its column width
-                            // again, so the last checked row decides the final width.
-                            if (_list.Items[k].SubItems[j].Text.Length > 14)
+                            if (_list.Items[k].Checked)
                             {
-                                range.NumberFormat = "000000000000000";
-                                range.ColumnWidth = 17;
-                                range.Value2 = _list.Items[k].SubItems[j].Text;
-                            }
-                            else
-                            {
-                                range.Value2 = _list.Items[k].SubItems[j].Text;
-                                range.ColumnWidth = _list.Columns[j].Text.Length + 6;
+                                range = (Range)workSheet.Cells[NUmLinha + 2, j];
+                                range.HorizontalAlignment = XlHAlign.xlHAlignCenter;
+                                // Values over 14 characters get the 15-digit zero-padded format and a
+                                // width of 17. Other values get a width of the header length plus 6,
+                                // so a "Sexo" column becomes 10 wide. Every cell sets its column width
+                                // again, so the last checked row decides the final width.
+                                if (_list.Items[k].SubItems[j].Text.Length > 14)
+                                {
+                                    range.NumberFormat = "000000000000000";
+                                    range.ColumnWidth = 17;
+                                    range.Value2 = _list.Items[k].SubItems[j].Text;
+                                }
+                                else
+                                {
+                                    range.Value2 = _list.Items[k].SubItems[j].Text;
+                                    range.ColumnWidth = _list.Columns[j].Text.Length + 6;
+                                }
                             }
                         }
+                        NUmLinha++;
                     }
-                    NUmLinha++;
                 }
+                // Excel stays open and visible with the unsaved workbook; only the local references
+                // are dropped.
+                workBook = null;
+                app = null;
             }
-            // Excel stays open and visible with the unsaved workbook; only the local references
-            // are dropped.
-            workBook = null;
-            app = null;
-            thisThread.CurrentCulture = currentCulture;
+            finally
+            {
+                thisThread.CurrentCulture = currentCulture;
+            }
             GC.Collect();
         }
         private void carregaXML(ListView _list)
@@ -180,12 +185,13 @@ namespace Gestor_SR_2010
             DialogResult dr = o.ShowDialog();
             if (dr == DialogResult.OK)
             {
+                XmlTextWriter x = null;
                 try
                 {
                     // Everything from here to Close sits inside the try. Any failure, such as an
                     // unparseable birth date, therefore ends in a message box showing the
-                    // exception text instead of the success message.
-                    XmlTextWriter x = new XmlTextWriter(o.FileName.ToString(), null);
+                    // exception text instead of the success message, and the file is closed.
+                    x = new XmlTextWriter(o.FileName.ToString(), null);
                     x.WriteStartDocument();
                     // Only option 4 gets the English root name; all other options use animales.
                     if(this._opcao==4)
@@ -295,6 +301,7 @@ namespace Gestor_SR_2010
                 }
                 catch (Exception ex)
                 {
+                    if (x != null) x.Close();
                     MessageBox.Show(ex.Message);
                 }
             }

@@ -1,6 +1,6 @@
 /*
  * Exports the checked rows of a ListView, handed in at construction, either to a new visible Excel
- * workbook or to a fixed-width ASCII text file chosen by the user. The Generate button reads the
+ * workbook or to a fixed-width text file chosen by the user. The Generate button reads the
  * two radio buttons and calls carregaXLS or carregaArquivo with the stored list. The only other
  * state the form holds is the thread it was built on, whose culture the Excel path swaps for the
  * duration of the export. Both paths skip list column 0 and walk the columns from 1 upward.
@@ -60,134 +60,140 @@ namespace Gestor_SR_2010
          private void carregaXLS(ListView _list)
         {
              CultureInfo currentCulture = thisThread.CurrentCulture;
-             // The Excel calls run under en-US, and the saved culture is put back at the end of
-             // the method.
+             // The Excel calls run under en-US, and the saved culture is put back when the method
+             // ends, also when an Excel call fails.
              thisThread.CurrentCulture = new CultureInfo("en-US");
-             int NUmLinha = 0;
-            Microsoft.Office.Interop.Excel.Application app = null;
-            Workbook workBook = null;
-            Worksheet workSheet = null;
-            Sheets sheets = null;
-            Range range = null;
-            object oMissing = Missing.Value; 
-            //inicializar o Excell
-            app = new ApplicationClass();
-            app.Visible = true;// mostrar ao utilizador
-            app.UserControl = true;
-            object oMode = Missing.Value;
-            workBook = app.Workbooks.Add(oMissing); 
-            sheets = app.Worksheets;
-            workSheet = (Worksheet)sheets.get_Item(1); 
-            workSheet.Name = "Gestor SR";
-
-            // carrega cabeçalho
-            for (int j = 1; j < _list.Columns.Count; j++)
+            try
             {
-                // List column j goes to sheet column j, so list column 1 lands in column A and
-                // column 0 is left out. The header text is written only where the first item's
-                // cell in that column is non-empty, so the list must hold at least one item.
-                range = (Range)workSheet.Cells[1, j];
-                range.Columns.Cells.Font.Bold = true;
-                range.Columns.Cells.Font.Size = 12;
-                range.HorizontalAlignment = XlHAlign.xlHAlignCenter;
-                if (_list.Items[0].SubItems[j].Text != "")
-                    range.Value2 = _list.Columns[j].Text;
-            }
+                int NUmLinha = 0;
+                Microsoft.Office.Interop.Excel.Application app = null;
+                Workbook workBook = null;
+                Worksheet workSheet = null;
+                Sheets sheets = null;
+                Range range = null;
+                object oMissing = Missing.Value; 
+                //inicializar o Excell
+                app = new ApplicationClass();
+                app.Visible = true;// mostrar ao utilizador
+                app.UserControl = true;
+                object oMode = Missing.Value;
+                workBook = app.Workbooks.Add(oMissing); 
+                sheets = app.Worksheets;
+                workSheet = (Worksheet)sheets.get_Item(1); 
+                workSheet.Name = "Gestor SR";
 
-            // NUmLinha counts only checked items, so checked rows are packed under the header
-            // without gaps. For example, if items 0 and 2 are checked, they go to rows 2 and 3.
-            for (int k = 0; k < _list.Items.Count; k++)
-            {
-                if (_list.Items[k].Checked)
+                // carrega cabeçalho
+                for (int j = 1; j < _list.Columns.Count; j++)
                 {
-                    for (int j = 1; j < _list.Columns.Count; j++)
-                    {
-                        if (_list.Items[k].Checked)
-                        {
-                            range = (Range)workSheet.Cells[NUmLinha + 2, j];
-                            range.HorizontalAlignment = XlHAlign.xlHAlignCenter;
-
-                            // A value longer than 14 characters gets a 15-digit zero-padded number
-                            // format and a width of 15. This runs before the header-name checks
-                            // below, which may then overwrite both the value and the width.
-                            if (_list.Items[k].SubItems[j].Text.Length > 14)
-                            {
-                                range.NumberFormat = "000000000000000";
-                                range.ColumnWidth = 15;
-                                range.Value2 = _list.Items[k].SubItems[j].Text;
-                            }
-
-                            // A value is written only for these named columns or for values over
-                            // 14 characters. Any other column stays empty on the sheet.
-                            if (_list.Columns[j].Text == "Fecha")
-                            {
-                                range.Value2 = _list.Items[k].SubItems[j].Text;
-                                range.ColumnWidth = 10;
-                            }
-                            if (_list.Columns[j].Text == "Data")
-                            {
-                                range.Value2 = _list.Items[k].SubItems[j].Text;
-                                range.ColumnWidth = 10;
-                            }
-                            if (_list.Columns[j].Text == "Hora")
-                            {
-                                range.ColumnWidth = 10;
-                                range.Value2 = _list.Items[k].SubItems[j].Text;
-                            }
-                            if (_list.Columns[j].Text == "Dicose")
-                            {
-                                range.ColumnWidth = 10;
-                                range.Value2 = _list.Items[k].SubItems[j].Text;
-                            }
-                            if (_list.Columns[j].Text == "Tipo certificado")
-                            {
-                                try
-                                {
-                                    // Keeps the first two characters. A value shorter than two
-                                    // makes Substring throw, and the empty catch leaves the cell
-                                    // without it while the width is still set.
-                                    range.Value2 = _list.Items[k].SubItems[j].Text.Substring(0, 2); //e para cortar!!!!!!!!!!!!
-                                }
-                                catch
-                                {
-                                }
-                                range.ColumnWidth = 10;
-
-                            }
-                            if (_list.Columns[j].Text == "Sexo")
-                            {
-                                range.Value2 = _list.Items[k].SubItems[j].Text;
-                                range.ColumnWidth = 10;
-                            }
-                            if (_list.Columns[j].Text == "Detalle")
-                            {
-                                range.Value2 = _list.Items[k].SubItems[j].Text;
-                                range.ColumnWidth = 20;
-                            }
-                            if (_list.Columns[j].Text == "Detalhe")
-                            {
-                                range.Value2 = _list.Items[k].SubItems[j].Text;
-                                range.ColumnWidth = 20;
-                            }
-
-                        }
-                    }
-                    NUmLinha++;
+                    // List column j goes to sheet column j, so list column 1 lands in column A and
+                    // column 0 is left out. The header text is written only where the first item's
+                    // cell in that column is non-empty, so an empty list gets no header.
+                    range = (Range)workSheet.Cells[1, j];
+                    range.Columns.Cells.Font.Bold = true;
+                    range.Columns.Cells.Font.Size = 12;
+                    range.HorizontalAlignment = XlHAlign.xlHAlignCenter;
+                    if (_list.Items.Count > 0 && _list.Items[0].SubItems[j].Text != "")
+                        range.Value2 = _list.Columns[j].Text;
                 }
-            }
-            // The workbook stays open in the visible Excel window for the user to save. Only the
-            // local references are dropped before the culture is restored and a collection is
-            // forced.
-            workBook = null;
-            app = null;
 
-            thisThread.CurrentCulture = currentCulture;
+                // NUmLinha counts only checked items, so checked rows are packed under the header
+                // without gaps. For example, if items 0 and 2 are checked, they go to rows 2 and 3.
+                for (int k = 0; k < _list.Items.Count; k++)
+                {
+                    if (_list.Items[k].Checked)
+                    {
+                        for (int j = 1; j < _list.Columns.Count; j++)
+                        {
+                            if (_list.Items[k].Checked)
+                            {
+                                range = (Range)workSheet.Cells[NUmLinha + 2, j];
+                                range.HorizontalAlignment = XlHAlign.xlHAlignCenter;
+
+                                // A value longer than 14 characters gets a 15-digit zero-padded number
+                                // format and a width of 15. This runs before the header-name checks
+                                // below, which may then overwrite both the value and the width.
+                                if (_list.Items[k].SubItems[j].Text.Length > 14)
+                                {
+                                    range.NumberFormat = "000000000000000";
+                                    range.ColumnWidth = 15;
+                                    range.Value2 = _list.Items[k].SubItems[j].Text;
+                                }
+
+                                // A value is written only for these named columns or for values over
+                                // 14 characters. Any other column stays empty on the sheet.
+                                if (_list.Columns[j].Text == "Fecha")
+                                {
+                                    range.Value2 = _list.Items[k].SubItems[j].Text;
+                                    range.ColumnWidth = 10;
+                                }
+                                if (_list.Columns[j].Text == "Data")
+                                {
+                                    range.Value2 = _list.Items[k].SubItems[j].Text;
+                                    range.ColumnWidth = 10;
+                                }
+                                if (_list.Columns[j].Text == "Hora")
+                                {
+                                    range.ColumnWidth = 10;
+                                    range.Value2 = _list.Items[k].SubItems[j].Text;
+                                }
+                                if (_list.Columns[j].Text == "Dicose")
+                                {
+                                    range.ColumnWidth = 10;
+                                    range.Value2 = _list.Items[k].SubItems[j].Text;
+                                }
+                                if (_list.Columns[j].Text == "Tipo certificado")
+                                {
+                                    try
+                                    {
+                                        // Keeps the first two characters. A value shorter than two
+                                        // makes Substring throw, and the empty catch leaves the cell
+                                        // without it while the width is still set.
+                                        range.Value2 = _list.Items[k].SubItems[j].Text.Substring(0, 2); //e para cortar!!!!!!!!!!!!
+                                    }
+                                    catch
+                                    {
+                                    }
+                                    range.ColumnWidth = 10;
+
+                                }
+                                if (_list.Columns[j].Text == "Sexo")
+                                {
+                                    range.Value2 = _list.Items[k].SubItems[j].Text;
+                                    range.ColumnWidth = 10;
+                                }
+                                if (_list.Columns[j].Text == "Detalle")
+                                {
+                                    range.Value2 = _list.Items[k].SubItems[j].Text;
+                                    range.ColumnWidth = 20;
+                                }
+                                if (_list.Columns[j].Text == "Detalhe")
+                                {
+                                    range.Value2 = _list.Items[k].SubItems[j].Text;
+                                    range.ColumnWidth = 20;
+                                }
+
+                            }
+                        }
+                        NUmLinha++;
+                    }
+                }
+                // The workbook stays open in the visible Excel window for the user to save. Only the
+                // local references are dropped before the culture is restored and a collection is
+                // forced.
+                workBook = null;
+                app = null;
+
+            }
+            finally
+            {
+                thisThread.CurrentCulture = currentCulture;
+            }
             GC.Collect();
 
         }
 
          /// <summary>
-         /// Writes one line per list item, with each column from 1 onward padded on the right to 20
+         /// Writes one line per checked list item, with each column from 1 onward padded on the right to 20
          /// characters, so "ABC" becomes "ABC" plus 17 spaces. Longer values are written whole and
          /// push later columns out of alignment.
          /// </summary>
@@ -202,9 +208,8 @@ namespace Gestor_SR_2010
              {
                  string s = o.FileName.ToString();
                  FileStream sw = new FileStream(s, System.IO.FileMode.Create,FileAccess.ReadWrite);
-                 // Encoding.ASCII writes any character outside ASCII, such as an accented letter,
-                 // as a question mark.
-                 TextWriter tw = new StreamWriter(sw,System.Text.Encoding.ASCII);
+                 // UTF-8 without a byte order mark keeps accented letters as they are.
+                 TextWriter tw = new StreamWriter(sw,new System.Text.UTF8Encoding(false));
 
                  for (int k = 0; k < _list.Items.Count; k++)
                  {
@@ -213,9 +218,8 @@ namespace Gestor_SR_2010
                          if (_list.Items[k].Checked)
                              tw.Write(_list.Items[k].SubItems[j].Text.PadRight(20,' ')); //padleft-padright  para encher os epeços       
                      }
-                     // This runs for every item, so each unchecked item leaves an empty line in
-                     // the file.
-                     tw.WriteLine();
+                     if (_list.Items[k].Checked)
+                         tw.WriteLine();
                  }
                  tw.Flush();
                  tw.Close();

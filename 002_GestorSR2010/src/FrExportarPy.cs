@@ -137,96 +137,102 @@ namespace Gestor_SR_2010
         {
             CultureInfo currCulture = thisThread.CurrentCulture;
             thisThread.CurrentCulture = new CultureInfo("en-US");
-            int DadosPlanilha = 0;
-            Microsoft.Office.Interop.Excel.Application MyExcel = null;
-            Microsoft.Office.Interop.Excel.Workbook MyLivro = null;
-            Microsoft.Office.Interop.Excel.Worksheet MyPlanilha = null;
-            Microsoft.Office.Interop.Excel.Sheets MyPlanilhas = null;
-            Microsoft.Office.Interop.Excel.Range MyIntervalo = null;
-            object missValue = System.Reflection.Missing.Value;
+            try
+            {
+                int DadosPlanilha = 0;
+                Microsoft.Office.Interop.Excel.Application MyExcel = null;
+                Microsoft.Office.Interop.Excel.Workbook MyLivro = null;
+                Microsoft.Office.Interop.Excel.Worksheet MyPlanilha = null;
+                Microsoft.Office.Interop.Excel.Sheets MyPlanilhas = null;
+                Microsoft.Office.Interop.Excel.Range MyIntervalo = null;
+                object missValue = System.Reflection.Missing.Value;
 
-            MyExcel = new Microsoft.Office.Interop.Excel.ApplicationClass();
-            MyExcel.Visible = true;
-            MyExcel.UserControl = true;
-            object missing = System.Reflection.Missing.Value;
-            MyLivro = MyExcel.Workbooks.Add(missValue);
-            MyPlanilhas = (Microsoft.Office.Interop.Excel.Sheets)MyExcel.Worksheets;
-            MyPlanilha = (Microsoft.Office.Interop.Excel.Worksheet)(MyPlanilhas.get_Item((object)1));
-            MyPlanilha.Name = "Planilla PY";
+                MyExcel = new Microsoft.Office.Interop.Excel.ApplicationClass();
+                MyExcel.Visible = true;
+                MyExcel.UserControl = true;
+                object missing = System.Reflection.Missing.Value;
+                MyLivro = MyExcel.Workbooks.Add(missValue);
+                MyPlanilhas = (Microsoft.Office.Interop.Excel.Sheets)MyExcel.Worksheets;
+                MyPlanilha = (Microsoft.Office.Interop.Excel.Worksheet)(MyPlanilhas.get_Item((object)1));
+                MyPlanilha.Name = "Planilla PY";
             
-            MyIntervalo = (Microsoft.Office.Interop.Excel.Range)MyPlanilha.Cells[1, 1];
-            MyIntervalo.Columns.Cells.Font.Size = 12;
-            MyIntervalo.HorizontalAlignment = Microsoft.Office.Interop.Excel.XlHAlign.xlHAlignLeft;
-            MyIntervalo.Value2 = "Proprietario: " + prop;
-            MyIntervalo.Columns.MergeCells = true;
-            MyIntervalo = (Microsoft.Office.Interop.Excel.Range)MyPlanilha.Cells[2, 1];
-            MyIntervalo.Columns.Cells.Font.Size = 12;
-            MyIntervalo.HorizontalAlignment = Microsoft.Office.Interop.Excel.XlHAlign.xlHAlignLeft;
-            MyIntervalo.Value2 = "Establecimiento: " + faz;
-            MyIntervalo = (Microsoft.Office.Interop.Excel.Range)MyPlanilha.Cells[3, 1];
-            MyIntervalo.Columns.Cells.Font.Size = 12;
-            MyIntervalo.HorizontalAlignment = Microsoft.Office.Interop.Excel.XlHAlign.xlHAlignLeft;
-            MyIntervalo.Value2 = "Siglas Propietario: " + siglap;
-            MyIntervalo = (Microsoft.Office.Interop.Excel.Range)MyPlanilha.Cells[3, 4];
-            MyIntervalo.Columns.Cells.Font.Size = 12;
-            MyIntervalo.HorizontalAlignment = Microsoft.Office.Interop.Excel.XlHAlign.xlHAlignLeft;
-            MyIntervalo.Value2 = "Siglas Establecimiento: " + siglae;
-
-
-            for (int cabe = 1; cabe < _list.Columns.Count; cabe++)
-            {
-                MyIntervalo = (Microsoft.Office.Interop.Excel.Range)MyPlanilha.Cells[5, cabe];
-                MyIntervalo.Columns.Cells.Font.Bold = true;
+                MyIntervalo = (Microsoft.Office.Interop.Excel.Range)MyPlanilha.Cells[1, 1];
                 MyIntervalo.Columns.Cells.Font.Size = 12;
-                MyIntervalo.HorizontalAlignment = Microsoft.Office.Interop.Excel.XlHAlign.xlHAlignCenter;
+                MyIntervalo.HorizontalAlignment = Microsoft.Office.Interop.Excel.XlHAlign.xlHAlignLeft;
+                MyIntervalo.Value2 = "Proprietario: " + prop;
+                MyIntervalo.Columns.MergeCells = true;
+                MyIntervalo = (Microsoft.Office.Interop.Excel.Range)MyPlanilha.Cells[2, 1];
+                MyIntervalo.Columns.Cells.Font.Size = 12;
+                MyIntervalo.HorizontalAlignment = Microsoft.Office.Interop.Excel.XlHAlign.xlHAlignLeft;
+                MyIntervalo.Value2 = "Establecimiento: " + faz;
+                MyIntervalo = (Microsoft.Office.Interop.Excel.Range)MyPlanilha.Cells[3, 1];
+                MyIntervalo.Columns.Cells.Font.Size = 12;
+                MyIntervalo.HorizontalAlignment = Microsoft.Office.Interop.Excel.XlHAlign.xlHAlignLeft;
+                MyIntervalo.Value2 = "Siglas Propietario: " + siglap;
+                MyIntervalo = (Microsoft.Office.Interop.Excel.Range)MyPlanilha.Cells[3, 4];
+                MyIntervalo.Columns.Cells.Font.Size = 12;
+                MyIntervalo.HorizontalAlignment = Microsoft.Office.Interop.Excel.XlHAlign.xlHAlignLeft;
+                MyIntervalo.Value2 = "Siglas Establecimiento: " + siglae;
 
-                if (_list.Items[0].SubItems[cabe].Text != "")
-                    MyIntervalo.Value2 = _list.Columns[cabe].Text;
-            }
 
-            for (int linha = 0; linha < _list.Items.Count; linha++)
-            {
-                if (_list.Items[linha].Checked)
+                for (int cabe = 1; cabe < _list.Columns.Count; cabe++)
                 {
-                    for (int coluna = 1; coluna < _list.Columns.Count; coluna++)
+                    MyIntervalo = (Microsoft.Office.Interop.Excel.Range)MyPlanilha.Cells[5, cabe];
+                    MyIntervalo.Columns.Cells.Font.Bold = true;
+                    MyIntervalo.Columns.Cells.Font.Size = 12;
+                    MyIntervalo.HorizontalAlignment = Microsoft.Office.Interop.Excel.XlHAlign.xlHAlignCenter;
+
+                    if (_list.Items.Count > 0 && _list.Items[0].SubItems[cabe].Text != "")
+                        MyIntervalo.Value2 = _list.Columns[cabe].Text;
+                }
+
+                for (int linha = 0; linha < _list.Items.Count; linha++)
+                {
+                    if (_list.Items[linha].Checked)
                     {
-                        if (_list.Items[linha].Checked)
+                        for (int coluna = 1; coluna < _list.Columns.Count; coluna++)
                         {
-                            MyIntervalo = (Microsoft.Office.Interop.Excel.Range)MyPlanilha.Cells[DadosPlanilha + 6, coluna];
-                            MyIntervalo.HorizontalAlignment = Microsoft.Office.Interop.Excel.XlHAlign.xlHAlignCenter;
-                            if (_list.Items[linha].SubItems[coluna].Text.Length > 14)
+                            if (_list.Items[linha].Checked)
                             {
-                                MyIntervalo.NumberFormat = "000000000000000";
-                                MyIntervalo.ColumnWidth = 16;
-                                MyIntervalo.Value2 = _list.Items[linha].SubItems[coluna].Text;
-                            }
+                                MyIntervalo = (Microsoft.Office.Interop.Excel.Range)MyPlanilha.Cells[DadosPlanilha + 6, coluna];
+                                MyIntervalo.HorizontalAlignment = Microsoft.Office.Interop.Excel.XlHAlign.xlHAlignCenter;
+                                if (_list.Items[linha].SubItems[coluna].Text.Length > 14)
+                                {
+                                    MyIntervalo.NumberFormat = "000000000000000";
+                                    MyIntervalo.ColumnWidth = 16;
+                                    MyIntervalo.Value2 = _list.Items[linha].SubItems[coluna].Text;
+                                }
 
-                            if (_list.Columns[coluna].Text == "Categoría")
-                            {
-                                MyIntervalo.Value2 = _list.Items[linha].SubItems[coluna].Text;
-                                MyIntervalo.ColumnWidth = 10;
-                            }
+                                if (_list.Columns[coluna].Text == "Categoría")
+                                {
+                                    MyIntervalo.Value2 = _list.Items[linha].SubItems[coluna].Text;
+                                    MyIntervalo.ColumnWidth = 10;
+                                }
 
-                            if (_list.Columns[coluna].Text == "Fecha")
-                            {
-                                MyIntervalo.ColumnWidth = 10;
-                                MyIntervalo.Value2 = _list.Items[linha].SubItems[coluna].Text;
-                            }
+                                if (_list.Columns[coluna].Text == "Fecha")
+                                {
+                                    MyIntervalo.ColumnWidth = 10;
+                                    MyIntervalo.Value2 = _list.Items[linha].SubItems[coluna].Text;
+                                }
 
-                            if (_list.Columns[coluna].Text == "Tipo")
-                            {
-                                MyIntervalo.ColumnWidth = 10;
-                                MyIntervalo.Value2 = _list.Items[linha].SubItems[coluna].Text;
+                                if (_list.Columns[coluna].Text == "Tipo")
+                                {
+                                    MyIntervalo.ColumnWidth = 10;
+                                    MyIntervalo.Value2 = _list.Items[linha].SubItems[coluna].Text;
+                                }
                             }
                         }
+                        DadosPlanilha++;
                     }
-                    DadosPlanilha++;
                 }
-            }
 
-            MyLivro = null;
-            MyExcel = null;
-            thisThread.CurrentCulture = currCulture;
+                MyLivro = null;
+                MyExcel = null;
+            }
+            finally
+            {
+                thisThread.CurrentCulture = currCulture;
+            }
             System.GC.Collect();
         }
         private void carregaArquivo(ListView _list)
@@ -241,7 +247,7 @@ namespace Gestor_SR_2010
                 String Confirma = A.FileName.ToString();
                 FileStream strm = new FileStream(Confirma,
                 FileMode.Create, FileAccess.ReadWrite);
-                TextWriter w = new StreamWriter(strm, System.Text.Encoding.ASCII);
+                TextWriter w = new StreamWriter(strm, new System.Text.UTF8Encoding(false));
                 for (int contl = 0; contl < _list.Items.Count; contl++)
                 {
                     if (_list.Items[contl].Checked)

@@ -99,12 +99,12 @@ namespace Gestor_SR_2010
 
                     if (checkLEITURA.Checked)
                     {
-                        if (textt.Substring(0, 1) != "*")
+                        if (!textt.StartsWith("*"))
                             System.Windows.Forms.SendKeys.Send(textt + char.ConvertFromUtf32(13));
                     }
                     else
                     {
-                        if (textt.Substring(0, 1) != "*")
+                        if (!textt.StartsWith("*"))
                             System.Windows.Forms.SendKeys.Send(textt);
                     }
 
@@ -688,6 +688,11 @@ namespace Gestor_SR_2010
 
         private void gerarArquivoTxt(String p, ListView lt, String primeiroGuia, String dicose)
         {
+            if (p.Trim() == "")
+            {
+                MessageBox.Show("Debe elegir el archivo de la guía");
+                return;
+            }
             System.IO.FileInfo requestPath2 = new System.IO.FileInfo(p);
             String mensagem = Gestor_SR_2010.Properties.Resources.messagemsubescrever;
             DialogResult apagarGuia;
@@ -808,6 +813,7 @@ namespace Gestor_SR_2010
             {
                 tecladohabilitado = 2;
                 IdReveived -= FrGestor_IdReveiveds;
+                IdReveived -= FrGestor_IdReveived;
                 IdReveived += FrGestor_IdReveived;
             }
 
@@ -857,6 +863,7 @@ namespace Gestor_SR_2010
             {
                 tecladohabilitado = 5;
                 IdReveived -= FrGestor_IdReveiveds;
+                IdReveived -= FrGestor_IdReveived;
                 IdReveived += FrGestor_IdReveived;
                 contlinhascheck = 0;
             }
@@ -870,6 +877,7 @@ namespace Gestor_SR_2010
             {
                 tecladohabilitado = 6;
                 IdReveived -= FrGestor_IdReveiveds;
+                IdReveived -= FrGestor_IdReveived;
                 IdReveived += FrGestor_IdReveived;
                 contlinhascheck = 0;
             }
@@ -952,22 +960,14 @@ namespace Gestor_SR_2010
 
         private void cbporta_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (!Char.IsLetter(e.KeyChar))
-            {
-                e.Handled = true;
-            }
-            if (!Char.IsDigit(e.KeyChar))
+            if (!Char.IsLetter(e.KeyChar) && !Char.IsDigit(e.KeyChar))
             {
                 e.Handled = true;
             }
         }
         private void richTextBox1_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (!Char.IsLetter(e.KeyChar))
-            {
-                e.Handled = true;
-            }
-            if (!Char.IsDigit(e.KeyChar))
+            if (!Char.IsLetter(e.KeyChar) && !Char.IsDigit(e.KeyChar))
             {
                 e.Handled = true;
             }

@@ -163,6 +163,7 @@ namespace Gestor_SR_2010
 
 
 
+          serialPort1.ReadTimeout = 1000;
           serialPort1.Write(msg + "\n");
           Thread.Sleep(80);
 
@@ -336,7 +337,7 @@ namespace Gestor_SR_2010
                      NumEID = WriteReadData("G");
                      NumEID.Remove("G");
 
-                     foreach (string numero in NumEID) richTextBox2.AppendText(numero + System.Environment.NewLine);
+                     this.Invoke((MethodInvoker)delegate { foreach (string numero in NumEID) richTextBox2.AppendText(numero + System.Environment.NewLine); });
                      
                      break;
                   }
@@ -431,8 +432,10 @@ namespace Gestor_SR_2010
         private string buscaPortaBluetooth(string Dispositivo_selecionado)
         {
            string PortaBlue = string.Empty;
-           while (PortaBlue == string.Empty)
+           int tentativas = 0;
+           while (PortaBlue == string.Empty && tentativas < 10)
            {
+              tentativas++;
               List<Bluetooth> conexoesBluetooth = Bluetooth.GetDevicesBluetooth();
               for (int i = 0; i < conexoesBluetooth.Count; i++)
               {
@@ -442,6 +445,7 @@ namespace Gestor_SR_2010
                     i = conexoesBluetooth.Count + 1;
                  }
               }
+              if (PortaBlue == string.Empty) Thread.Sleep(1000);
            }
 
 
@@ -630,6 +634,12 @@ namespace Gestor_SR_2010
               CMD_Comando = "Baixar Bolivia";
                  try { if (!bkw_Baixar.IsBusy) { bkw_Baixar.RunWorkerAsync(serialPort1); } }
                                     catch (Exception ex) { Console.WriteLine(ex.ToString()); }
+              this.UseWaitCursor = false;
+              Application.UseWaitCursor = false;
+           }
+           else
+           {
+              btdescarregabastao.Enabled = true;
               this.UseWaitCursor = false;
               Application.UseWaitCursor = false;
            }

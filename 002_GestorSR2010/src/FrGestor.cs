@@ -81,7 +81,7 @@ namespace Gestor_SR_2010
             Idioma.SetLang(Idioma.Idioma1());
             InitializeComponent();
 
-            this.CreateGraphics().DrawLine(System.Drawing.Pens.Black, 0, 0, 100, 100);
+            using (Graphics g = this.CreateGraphics()) g.DrawLine(System.Drawing.Pens.Black, 0, 0, 100, 100);
 
             cbbLeitor.DataSource = Leitor.Listar(typeof(NameLeitor));
             cbbLeitor.DisplayMember = "Value";
@@ -175,7 +175,7 @@ namespace Gestor_SR_2010
                     if (recebido.Length > 10)
                     {
                         recebe = recebido.Replace("\n", string.Empty);
-                        recebe2 = recebido.Replace("\r", string.Empty);
+                        recebe2 = recebe.Replace("\r", string.Empty);
                         this.Invoke((MethodInvoker)delegate
                         {
                             if (recebe2.Substring(0, 1) != "*")
@@ -194,7 +194,7 @@ namespace Gestor_SR_2010
                         {
                             
                             recebe = recebido.Replace("\n", string.Empty);
-                            recebe2 = recebido.Replace("\r", string.Empty);
+                            recebe2 = recebe.Replace("\r", string.Empty);
                             if (checkLinha.Checked == true)
                                 textLinha.Text = recebe2 + Char.ConvertFromUtf32(13);
                             else
@@ -217,7 +217,7 @@ namespace Gestor_SR_2010
                                 recebido = e.idCode;
 
                                 recebe = recebido.Replace("\n", string.Empty);
-                                recebe2 = recebido.Replace("\r", string.Empty);
+                                recebe2 = recebe.Replace("\r", string.Empty);
                                 if (checkLinhaPy.Checked == true)
                                     textlinhaPY.Text = recebe2 + Char.ConvertFromUtf32(13);
                                 else
@@ -232,7 +232,7 @@ namespace Gestor_SR_2010
                                     recebido = e.idCode;
 
                                     recebe = recebido.Replace("\n", string.Empty);
-                                    recebe2 = recebido.Replace("\r", string.Empty);
+                                    recebe2 = recebe.Replace("\r", string.Empty);
 
                                     if (checkBol.Checked == true)
                                         txteidBol.Text = recebe2 + Char.ConvertFromUtf32(13);
@@ -496,7 +496,10 @@ namespace Gestor_SR_2010
             StringFormat _stringFlags = new StringFormat();
             _stringFlags.Alignment = StringAlignment.Center;
             _stringFlags.LineAlignment = StringAlignment.Center;
-            g.DrawString(_tabPage.Text, _tabFont, _textBrush, _tabBounds, new StringFormat(_stringFlags));
+            g.DrawString(_tabPage.Text, _tabFont, _textBrush, _tabBounds, _stringFlags);
+            _stringFlags.Dispose();
+            _tabFont.Dispose();
+            _textBrush.Dispose();
         }
 
         private void checkBox2_CheckedChanged(object sender, EventArgs e)
@@ -569,7 +572,7 @@ namespace Gestor_SR_2010
                             lbstatusport.Text = Gestor_SR_2010.Properties.Resources.VerificaRetornodaPorta + " " + recebido;
                         }
                         catch { }
-                        if (recebido.Substring(3, 21) == "*Valbelio Stick Reader" || recebido.Substring(3, 21) == "*Valbelio Panel Reader")
+                        if (recebido.Substring(3, 22) == "*Valbelio Stick Reader" || recebido.Substring(3, 22) == "*Valbelio Panel Reader")
                         {
                             Porta = sCOM;
                             lbstatusport.Text = Gestor_SR_2010.Properties.Resources.Porta + " " + Porta;

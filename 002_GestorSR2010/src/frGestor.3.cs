@@ -82,11 +82,7 @@ namespace Gestor_SR_2010
         #region validçoes de aba  Mexico
         private void comboGuiabajar_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (!char.IsLetter(e.KeyChar))
-            {
-                e.Handled = true;
-            }
-            if (!char.IsDigit(e.KeyChar))
+            if (!char.IsLetter(e.KeyChar) && !char.IsDigit(e.KeyChar))
             {
                 e.Handled = true;
             }
@@ -136,9 +132,6 @@ namespace Gestor_SR_2010
                 maskHora.Text = texto.PadLeft(2, '0');
                 textmim.Focus();
             }
-
-            if (e.KeyCode == Keys.Tab)
-                MessageBox.Show("2");
         }
 
         private void textmim_KeyUp(object sender, KeyEventArgs e)
@@ -182,7 +175,7 @@ namespace Gestor_SR_2010
             if (e.KeyCode == Keys.Return)
             {
                 textBox1.Text = texto.PadLeft(2, '0');
-                textmim.Focus();
+                textBox2.Focus();
             }
         }
 
@@ -216,11 +209,7 @@ namespace Gestor_SR_2010
         #region validçoes aba Bahia
         private void comboIdioma_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (!char.IsLetter(e.KeyChar))
-            {
-                e.Handled = true;
-            }
-            if (!char.IsDigit(e.KeyChar))
+            if (!char.IsLetter(e.KeyChar) && !char.IsDigit(e.KeyChar))
             {
                 e.Handled = true;
             }
@@ -298,7 +287,7 @@ namespace Gestor_SR_2010
 
         private void textbuscasigla_KeyPress(object sender, KeyPressEventArgs e)
         {
-            carregatext();
+            this.BeginInvoke(new MethodInvoker(carregatext));
 
         }
 
@@ -400,11 +389,7 @@ namespace Gestor_SR_2010
         #region validaçoes para aba Mexico
         private void comboBox1_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (!char.IsLetter(e.KeyChar))
-            {
-                e.Handled = true;
-            }
-            if (!char.IsDigit(e.KeyChar))
+            if (!char.IsLetter(e.KeyChar) && !char.IsDigit(e.KeyChar))
             {
                 e.Handled = true;
             }
@@ -412,11 +397,7 @@ namespace Gestor_SR_2010
 
         private void comboBox2_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (!char.IsLetter(e.KeyChar))
-            {
-                e.Handled = true;
-            }
-            if (!char.IsDigit(e.KeyChar))
+            if (!char.IsLetter(e.KeyChar) && !char.IsDigit(e.KeyChar))
             {
                 e.Handled = true;
             }
@@ -500,7 +481,6 @@ namespace Gestor_SR_2010
             textSigleEsta.Enabled = true;
             textProp.Enabled = true;
             textestablecimento.Enabled = true;
-            textestablecimento.Clear();
             textSiglaProp.Focus();
             btsalvar.Visible = true;
             pysiglaP = textSiglaProp.Text;
@@ -569,11 +549,7 @@ namespace Gestor_SR_2010
 
         private void textlinhaPY_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (!char.IsLetter(e.KeyChar))
-            {
-                e.Handled = true;
-            }
-            if (!char.IsDigit(e.KeyChar))
+            if (!char.IsLetter(e.KeyChar) && !char.IsDigit(e.KeyChar))
             {
                 e.Handled = true;
             }
@@ -581,11 +557,7 @@ namespace Gestor_SR_2010
 
         private void comboCategoria_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (!char.IsLetter(e.KeyChar))
-            {
-                e.Handled = true;
-            }
-            if (!char.IsDigit(e.KeyChar))
+            if (!char.IsLetter(e.KeyChar) && !char.IsDigit(e.KeyChar))
             {
                 e.Handled = true;
             }
@@ -593,11 +565,7 @@ namespace Gestor_SR_2010
 
         private void comboTipo_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (!char.IsLetter(e.KeyChar))
-            {
-                e.Handled = true;
-            }
-            if (!char.IsDigit(e.KeyChar))
+            if (!char.IsLetter(e.KeyChar) && !char.IsDigit(e.KeyChar))
             {
                 e.Handled = true;
             }
@@ -842,7 +810,7 @@ namespace Gestor_SR_2010
         {
             #region buscapalioportas
 
-            filtroLeitor = (NameLeitor)cbbLeitor.SelectedValue;
+            this.Invoke(new MethodInvoker(delegate() { filtroLeitor = (NameLeitor)cbbLeitor.SelectedValue; }));
 
             switch (Comando)
             {
@@ -935,7 +903,7 @@ namespace Gestor_SR_2010
 
                             r3 = MessageBox.Show(Properties.Resources.portaPadrao, Application.ProductName, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
                             if (r3 == DialogResult.Yes)
-                                alteraPortaPadrao(Porta, (NameLeitor)cbbLeitor.SelectedValue);
+                                alteraPortaPadrao(Porta, filtroLeitor);
                         }
 
                         Inicia_Conexao();
@@ -970,7 +938,7 @@ namespace Gestor_SR_2010
                                 else
                                     Porta = devices[i].BluetoothPort;
 
-                                e.Result = true;
+                                e.Result = Porta != string.Empty;
 
                                 return;
                             }
@@ -1034,10 +1002,7 @@ namespace Gestor_SR_2010
         private void BuscaTodasPortas(List<string> Listaportas)
         {
             string porta = string.Empty;
-            RegistryKey chave = Registry.LocalMachine;
-            chave = chave.OpenSubKey("HARDWARE");
-            chave = chave.OpenSubKey("DEVICEMAP");
-            chave = chave.OpenSubKey("SERIALCOMM");
+            RegistryKey chave = Registry.LocalMachine.OpenSubKey(@"HARDWARE\DEVICEMAP\SERIALCOMM");
             if (chave == null)
                 return;
 
@@ -1060,6 +1025,7 @@ namespace Gestor_SR_2010
                 Listaportas.Add(porta);
             }
 
+            chave.Close();
             Listaportas.Sort();
         }
 

@@ -57,7 +57,7 @@ namespace InTheHand.Net.Sockets
         }
     }
 
-    public class BluetoothClient
+    public class BluetoothClient : IDisposable
     {
         /// <summary>The devices file, or null when there is none (no radio).</summary>
         internal static string DevicesFile
@@ -82,6 +82,11 @@ namespace InTheHand.Net.Sockets
                 devices.Add(new BluetoothDeviceInfo { DeviceAddress = new BluetoothAddress(f[0]), DeviceName = f[1].Trim(), Pin = f[2].Trim(), Port = f[3].Trim() });
             }
             return devices.ToArray();
+        }
+
+        /// <summary>The stand-in holds no socket between calls: nothing to release.</summary>
+        public void Dispose()
+        {
         }
     }
 }

@@ -8,7 +8,8 @@
  *   stick: P -> "P"; G -> "G" then the memory lines; C\r clears the memory
  *   pen:   V\r -> "V"; read_headers_date\r -> its echo, "id,date,count" a session, "OK";
  *          read_session N\r\n -> "read_session N\r" echoed, 13 header bytes, 8 bytes a tag
- *          (most significant first: country code in bits 38-47, national id in bits 0-37)
+ *          (most significant first: country code in bits 38-47, national id in bits 0-37),
+ *          answered after 200 ms, the time the pen takes to read a session from its memory
  * Any other command (B... settings, V to the stick, the bare \r keep-alive) gets no answer. A
  * line typed on standard input is sent as a live reading; end of input stops the stand-in.
  *
@@ -171,6 +172,7 @@ namespace ReaderStandIn
             else if (pen && command.StartsWith("read_session "))
             {
                 int id = int.Parse(command.Substring(13).Trim());
+                Thread.Sleep(200);
                 MemoryStream data = new MemoryStream();
                 byte[] echo = Encoding.ASCII.GetBytes(command + "\r\r\n");
                 data.Write(echo, 0, echo.Length);

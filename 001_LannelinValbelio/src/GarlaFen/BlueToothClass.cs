@@ -34,12 +34,14 @@ namespace Lannelin.Valbelio.GarlaFen {
                 string strName = rk1.Name.ToString();
                 addFoundPortsToList(rk1, ref ListPortsWindows, ref ListBeackenAddress);
             } catch { }
+            finally { if(rk1 != null) rk1.Close(); }
 
             List<BlueToothClass> DevicesBluetooth = new List<BlueToothClass>();
             BlueToothClass DevicesB;
 
-            BluetoothClient device = new BluetoothClient();
-            BluetoothDeviceInfo[] listDevices = device.DiscoverDevices();
+            BluetoothDeviceInfo[] listDevices;
+            using(BluetoothClient device = new BluetoothClient())
+                listDevices = device.DiscoverDevices();
             foreach (BluetoothDeviceInfo bt in listDevices) {
                 DevicesB = new BlueToothClass();
                 DevicesB.BluetoothName = bt.DeviceName;
@@ -66,26 +68,27 @@ namespace Lannelin.Valbelio.GarlaFen {
                 string[] subkeynames = regkey.GetSubKeyNames();
                 if(subkeynames != null)
                     foreach(string subkeyname in subkeynames)
-                        addFoundPortsToList(regkey.OpenSubKey(subkeyname), ref Ports, ref adress);
+                        using(RegistryKey subkey = regkey.OpenSubKey(subkeyname))
+                            addFoundPortsToList(subkey, ref Ports, ref adress);
                 if(regkey.Name.EndsWith("Device Parameters", StringComparison.OrdinalIgnoreCase)) {
                     var temp = System.Convert.ToString(regkey.GetValue("PortName"));
                     var relTemp = System.Convert.ToString(regkey.GetValue("Bluetooth_UniqueID"));
-                    if(!String.IsNullOrEmpty(temp))
+                    if(!String.IsNullOrEmpty(temp) && !String.IsNullOrEmpty(relTemp)) {
                         Ports.Add(temp);
-                    if(!String.IsNullOrEmpty(relTemp))
                         adress.Add(relTemp);
+                    }
                 }
             } catch(System.Security.SecurityException) { }
         }
         public static bool Pairbluetooth(string Address, string Codigo) {
-            BluetoothClient bluetoothcliente = new BluetoothClient();
-            BluetoothDeviceInfo[] lliststed = bluetoothcliente.DiscoverDevices();
+            BluetoothDeviceInfo[] lliststed;
+            using(BluetoothClient bluetoothcliente = new BluetoothClient())
+                lliststed = bluetoothcliente.DiscoverDevices();
             bool bContinue = false;
             foreach(BluetoothDeviceInfo bd in lliststed) {
                 var test1 = bd.DeviceAddress.ToString();
                 if(test1 == Address.Trim()) {
-                    bContinue = BluetoothSecurity.PairRequest(bd.DeviceAddress, "default");
-                    if(!bContinue) bContinue = BluetoothSecurity.PairRequest(bd.DeviceAddress, "1234");
+                    bContinue = BluetoothSecurity.PairRequest(bd.DeviceAddress, Codigo);
                     if(bContinue) bd.SetServiceState(BluetoothService.SerialPort, true);
                 }
             }

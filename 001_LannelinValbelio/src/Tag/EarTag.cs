@@ -50,12 +50,12 @@ namespace Lannelin.Valbelio.Tag
             return this.m_sEar_Tag;
         }
 
-        public static Boolean operator ==(EarTag left, EarTag right) { return left.Equals(right); }
-        public static Boolean operator ==(EarTag left, String right) { return left.Equals(right); }
-        public static Boolean operator ==(String left, EarTag right) { return right.Equals(left); }
-        public static Boolean operator !=(EarTag left, EarTag right) { return !left.Equals(right); }
-        public static Boolean operator !=(EarTag left, String right) { return !left.Equals(right); }
-        public static Boolean operator !=(String left, EarTag right) { return !right.Equals(left); }
+        public static Boolean operator ==(EarTag left, EarTag right) { return Equals(left, right); }
+        public static Boolean operator ==(EarTag left, String right) { return Equals(left, right); }
+        public static Boolean operator ==(String left, EarTag right) { return Equals(right, left); }
+        public static Boolean operator !=(EarTag left, EarTag right) { return !Equals(left, right); }
+        public static Boolean operator !=(EarTag left, String right) { return !Equals(left, right); }
+        public static Boolean operator !=(String left, EarTag right) { return !Equals(right, left); }
         public static implicit operator String(EarTag value) { return value.m_sEar_Tag; }
 
         [XmlElement("tag_id")]
