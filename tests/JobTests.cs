@@ -75,7 +75,7 @@ namespace GestorSR2010.Tests
 
                     Ui.Get<TextBox>(f, "textDicose").Text = "123456";
                     Ui.Get<ComboBox>(f, "comboSexo").SelectedIndex = 1;
-                    Ui.Get<ComboBox>(f, "comboTipoCERt").SelectedIndex = 0;
+                    Ui.Get<ComboBox>(f, "comboTipoCert").SelectedIndex = 0;
                     Check(list, 1);
                     Ui.Click(f, "button12");
                     string date = Ui.Get<DateTimePicker>(f, "dtinicio").Text;
@@ -163,7 +163,7 @@ namespace GestorSR2010.Tests
                 Ui.Gestor(f =>
                 {
                     ReaderTests.Connect(f, reader, false, "radioButton3");
-                    Ui.Get<CheckBox>(f, "checkLEITURA").Checked = true;
+                    Ui.Get<CheckBox>(f, "checkLeitura").Checked = true;
                     Ui.Click(f, "btiniciarteclado");
                     // The focused box stands for another application's.
                     Ui.ClickTab(f, "tabPage2");
@@ -242,7 +242,7 @@ namespace GestorSR2010.Tests
 
                     // Bajas: the DICOSE column and its check.
                     Ui.Get<ComboBox>(f, "comboGuiabajar").SelectedIndex = 2;
-                    Assert.True(Ui.Get<Panel>(f, "paneldICOSE").Visible);
+                    Assert.True(Ui.Get<Panel>(f, "panelDicose").Visible);
                     Ui.Click(f, "button29");
                     Assert.Contains(Resources.men_dicoseGuia, Ui.Messages);
                 });
@@ -433,8 +433,8 @@ namespace GestorSR2010.Tests
                     vaccine.Error = true;
                     vaccine.Value = "Aftosa";
                     Assert.False(vaccine.Error);
-                    ((VARiaveisControl)fields.Controls["Laboratorio"]).Value = "Lab";
-                    ((VARiaveisControl)fields.Controls["Serie"]).Value = "S1";
+                    ((VariaveisControl)fields.Controls["Laboratorio"]).Value = "Lab";
+                    ((VariaveisControl)fields.Controls["Serie"]).Value = "S1";
                     Ui.Get<DateTimePicker>(f, "dateTimePicker2").Value = new DateTime(2025, 1, 2);
                     Ui.Click(f, "button55");
                     Assert.Equal(new[] { "Aftosa", "Aftosa" }, Column(list, 3));
@@ -451,7 +451,7 @@ namespace GestorSR2010.Tests
 
                     options.SelectedIndex = 4;
                     Assert.Equal(new[] { "Raza", "Sexo", "Proposito" }, fields.Controls.Cast<Control>().Select(c => c.Name).ToArray());
-                    ((VARiaveisControl)fields.Controls["Raza"]).Value = "Nelore";
+                    ((VariaveisControl)fields.Controls["Raza"]).Value = "Nelore";
                     Check(list, 1);
                     Ui.Click(f, "button54");
                     Assert.Equal(new[] { "", "Macho" }, Column(list, 4));

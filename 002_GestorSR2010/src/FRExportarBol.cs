@@ -108,7 +108,7 @@ namespace Gestor_SR_2010
             thisThread.CurrentCulture = new CultureInfo("en-US");
             try
             {
-                int NUmLinha = 0;
+                int NumLinha = 0;
                 Microsoft.Office.Interop.Excel.Application app = null;
                 Workbook workBook = null;
                 Worksheet workSheet = null;
@@ -143,7 +143,7 @@ namespace Gestor_SR_2010
                         {
                             if (_list.Items[k].Checked)
                             {
-                                range = (Range)workSheet.Cells[NUmLinha + 2, j];
+                                range = (Range)workSheet.Cells[NumLinha + 2, j];
                                 range.HorizontalAlignment = XlHAlign.xlHAlignCenter;
                                 // Values over 14 characters get the 15-digit zero-padded format and a
                                 // width of 17. Other values get a width of the header length plus 6,
@@ -162,7 +162,7 @@ namespace Gestor_SR_2010
                                 }
                             }
                         }
-                        NUmLinha++;
+                        NumLinha++;
                     }
                 }
                 // Excel stays open and visible with the unsaved workbook; only the local references

@@ -65,7 +65,7 @@ namespace Gestor_SR_2010
              thisThread.CurrentCulture = new CultureInfo("en-US");
             try
             {
-                int NUmLinha = 0;
+                int NumLinha = 0;
                 Microsoft.Office.Interop.Excel.Application app = null;
                 Workbook workBook = null;
                 Worksheet workSheet = null;
@@ -96,7 +96,7 @@ namespace Gestor_SR_2010
                         range.Value2 = _list.Columns[j].Text;
                 }
 
-                // NUmLinha counts only checked items, so checked rows are packed under the header
+                // NumLinha counts only checked items, so checked rows are packed under the header
                 // without gaps. For example, if items 0 and 2 are checked, they go to rows 2 and 3.
                 for (int k = 0; k < _list.Items.Count; k++)
                 {
@@ -106,7 +106,7 @@ namespace Gestor_SR_2010
                         {
                             if (_list.Items[k].Checked)
                             {
-                                range = (Range)workSheet.Cells[NUmLinha + 2, j];
+                                range = (Range)workSheet.Cells[NumLinha + 2, j];
                                 range.HorizontalAlignment = XlHAlign.xlHAlignCenter;
 
                                 // A value longer than 14 characters gets a 15-digit zero-padded number
@@ -174,7 +174,7 @@ namespace Gestor_SR_2010
 
                             }
                         }
-                        NUmLinha++;
+                        NumLinha++;
                     }
                 }
                 // The workbook stays open in the visible Excel window for the user to save. Only the

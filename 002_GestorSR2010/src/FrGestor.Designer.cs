@@ -90,7 +90,7 @@
             this.label15 = new System.Windows.Forms.Label();
             this.comboSexo = new System.Windows.Forms.ComboBox();
             this.label16 = new System.Windows.Forms.Label();
-            this.comboTipoCERt = new System.Windows.Forms.ComboBox();
+            this.comboTipoCert = new System.Windows.Forms.ComboBox();
             this.button16 = new System.Windows.Forms.Button();
             this.button18 = new System.Windows.Forms.Button();
             this.button17 = new System.Windows.Forms.Button();
@@ -120,7 +120,7 @@
             this.textSerie = new System.Windows.Forms.TextBox();
             this.label21 = new System.Windows.Forms.Label();
             this.textNumero = new System.Windows.Forms.TextBox();
-            this.paneldICOSE = new System.Windows.Forms.Panel();
+            this.panelDicose = new System.Windows.Forms.Panel();
             this.label22 = new System.Windows.Forms.Label();
             this.textDicoseGuia = new System.Windows.Forms.TextBox();
             this.btaplicarcaravanasguia = new System.Windows.Forms.Button();
@@ -140,7 +140,7 @@
             this.tabPage6 = new System.Windows.Forms.TabPage();
             this.btiniciarteclado = new System.Windows.Forms.Button();
             this.btPararTeclado = new System.Windows.Forms.Button();
-            this.checkLEITURA = new System.Windows.Forms.CheckBox();
+            this.checkLeitura = new System.Windows.Forms.CheckBox();
             this.tabPage7 = new System.Windows.Forms.TabPage();
             this.btdecargar = new System.Windows.Forms.Button();
             this.comboGuiabajar = new System.Windows.Forms.ComboBox();
@@ -276,7 +276,7 @@
             this.tabPage4.SuspendLayout();
             this.groupBox7.SuspendLayout();
             this.tabPage5.SuspendLayout();
-            this.paneldICOSE.SuspendLayout();
+            this.panelDicose.SuspendLayout();
             this.tabPage6.SuspendLayout();
             this.tabPage7.SuspendLayout();
             this.tabPage8.SuspendLayout();
@@ -877,7 +877,7 @@
             this.groupBox7.Controls.Add(this.label15);
             this.groupBox7.Controls.Add(this.comboSexo);
             this.groupBox7.Controls.Add(this.label16);
-            this.groupBox7.Controls.Add(this.comboTipoCERt);
+            this.groupBox7.Controls.Add(this.comboTipoCert);
             this.groupBox7.Location = new System.Drawing.Point(585, 108);
             this.groupBox7.Name = "groupBox7";
             this.groupBox7.Size = new System.Drawing.Size(190, 140);
@@ -972,17 +972,17 @@
             this.label16.Text = "Certificado";
             this.label16.AutoSize = true;
             // 
-            // comboTipoCERt
+            // comboTipoCert
             // 
-            this.comboTipoCERt.Items.AddRange(new object[] {
+            this.comboTipoCert.Items.AddRange(new object[] {
             "01 - Sanitario",
             "02 - Origen"});
-            this.comboTipoCERt.Location = new System.Drawing.Point(80, 103);
-            this.comboTipoCERt.Name = "comboTipoCERt";
-            this.comboTipoCERt.Size = new System.Drawing.Size(100, 21);
-            this.comboTipoCERt.TabIndex = 50;
-            this.comboTipoCERt.FormattingEnabled = true;
-            this.comboTipoCERt.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.comboBox2_KeyPress);
+            this.comboTipoCert.Location = new System.Drawing.Point(80, 103);
+            this.comboTipoCert.Name = "comboTipoCert";
+            this.comboTipoCert.Size = new System.Drawing.Size(100, 21);
+            this.comboTipoCert.TabIndex = 50;
+            this.comboTipoCert.FormattingEnabled = true;
+            this.comboTipoCert.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.comboBox2_KeyPress);
             // 
             // button16
             // 
@@ -1106,7 +1106,7 @@
             this.tabPage5.Controls.Add(this.textSerie);
             this.tabPage5.Controls.Add(this.label21);
             this.tabPage5.Controls.Add(this.textNumero);
-            this.tabPage5.Controls.Add(this.paneldICOSE);
+            this.tabPage5.Controls.Add(this.panelDicose);
             this.tabPage5.Controls.Add(this.btaplicarcaravanasguia);
             this.tabPage5.Controls.Add(this.button22);
             this.tabPage5.Controls.Add(this.button25);
@@ -1277,15 +1277,15 @@
             this.textNumero.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBox4_KeyPress);
             this.textNumero.KeyUp += new System.Windows.Forms.KeyEventHandler(this.textBox4_KeyUp);
             // 
-            // paneldICOSE
+            // panelDicose
             // 
-            this.paneldICOSE.Controls.Add(this.label22);
-            this.paneldICOSE.Controls.Add(this.textDicoseGuia);
-            this.paneldICOSE.Location = new System.Drawing.Point(545, 180);
-            this.paneldICOSE.Name = "paneldICOSE";
-            this.paneldICOSE.Size = new System.Drawing.Size(230, 45);
-            this.paneldICOSE.TabIndex = 74;
-            this.paneldICOSE.Visible = false;
+            this.panelDicose.Controls.Add(this.label22);
+            this.panelDicose.Controls.Add(this.textDicoseGuia);
+            this.panelDicose.Location = new System.Drawing.Point(545, 180);
+            this.panelDicose.Name = "panelDicose";
+            this.panelDicose.Size = new System.Drawing.Size(230, 45);
+            this.panelDicose.TabIndex = 74;
+            this.panelDicose.Visible = false;
             // 
             // label22
             // 
@@ -1442,7 +1442,7 @@
             // 
             this.tabPage6.Controls.Add(this.btiniciarteclado);
             this.tabPage6.Controls.Add(this.btPararTeclado);
-            this.tabPage6.Controls.Add(this.checkLEITURA);
+            this.tabPage6.Controls.Add(this.checkLeitura);
             this.tabPage6.Location = new System.Drawing.Point(4, 26);
             this.tabPage6.Name = "tabPage6";
             this.tabPage6.Padding = new System.Windows.Forms.Padding(3);
@@ -1472,15 +1472,15 @@
             this.btPararTeclado.UseVisualStyleBackColor = true;
             this.btPararTeclado.Click += new System.EventHandler(this.btPararTeclado_Click);
             // 
-            // checkLEITURA
+            // checkLeitura
             // 
-            this.checkLEITURA.Location = new System.Drawing.Point(12, 50);
-            this.checkLEITURA.Name = "checkLEITURA";
-            this.checkLEITURA.Size = new System.Drawing.Size(230, 17);
-            this.checkLEITURA.TabIndex = 93;
-            this.checkLEITURA.Text = "Enviar Enter tras cada lectura";
-            this.checkLEITURA.AutoSize = true;
-            this.checkLEITURA.UseVisualStyleBackColor = true;
+            this.checkLeitura.Location = new System.Drawing.Point(12, 50);
+            this.checkLeitura.Name = "checkLeitura";
+            this.checkLeitura.Size = new System.Drawing.Size(230, 17);
+            this.checkLeitura.TabIndex = 93;
+            this.checkLeitura.Text = "Enviar Enter tras cada lectura";
+            this.checkLeitura.AutoSize = true;
+            this.checkLeitura.UseVisualStyleBackColor = true;
             // 
             // tabPage7
             // 
@@ -2730,8 +2730,8 @@
             this.groupBox7.PerformLayout();
             this.tabPage5.ResumeLayout(false);
             this.tabPage5.PerformLayout();
-            this.paneldICOSE.ResumeLayout(false);
-            this.paneldICOSE.PerformLayout();
+            this.panelDicose.ResumeLayout(false);
+            this.panelDicose.PerformLayout();
             this.tabPage6.ResumeLayout(false);
             this.tabPage6.PerformLayout();
             this.tabPage7.ResumeLayout(false);
@@ -2825,7 +2825,7 @@
         private System.Windows.Forms.Label label15;
         private System.Windows.Forms.ComboBox comboSexo;
         private System.Windows.Forms.Label label16;
-        private System.Windows.Forms.ComboBox comboTipoCERt;
+        private System.Windows.Forms.ComboBox comboTipoCert;
         private System.Windows.Forms.Button button16;
         private System.Windows.Forms.Button button18;
         private System.Windows.Forms.Button button17;
@@ -2855,7 +2855,7 @@
         private System.Windows.Forms.TextBox textSerie;
         private System.Windows.Forms.Label label21;
         private System.Windows.Forms.TextBox textNumero;
-        private System.Windows.Forms.Panel paneldICOSE;
+        private System.Windows.Forms.Panel panelDicose;
         private System.Windows.Forms.Label label22;
         private System.Windows.Forms.TextBox textDicoseGuia;
         private System.Windows.Forms.Button btaplicarcaravanasguia;
@@ -2875,7 +2875,7 @@
         private System.Windows.Forms.TabPage tabPage6;
         private System.Windows.Forms.Button btiniciarteclado;
         private System.Windows.Forms.Button btPararTeclado;
-        private System.Windows.Forms.CheckBox checkLEITURA;
+        private System.Windows.Forms.CheckBox checkLeitura;
         private System.Windows.Forms.TabPage tabPage7;
         private System.Windows.Forms.Button btdecargar;
         private System.Windows.Forms.ComboBox comboGuiabajar;

@@ -179,7 +179,7 @@ namespace Gestor_SR_2010
                         this.Invoke((MethodInvoker)delegate
                         {
                             if (recebe2.Substring(0, 1) != "*")
-                                SendKeys.Send(checkLEITURA.Checked == true ? recebe2 + Char.ConvertFromUtf32(13) : recebe2);
+                                SendKeys.Send(checkLeitura.Checked == true ? recebe2 + Char.ConvertFromUtf32(13) : recebe2);
                         });
                         recebe2 = "";
                     }
@@ -350,7 +350,7 @@ namespace Gestor_SR_2010
             tabControl1.TabPages.Remove(tabPage5);
             if (comboGuiabajar.SelectedIndex == 1)
             {
-                paneldICOSE.Visible = false;
+                panelDicose.Visible = false;
                 textcaminhoguia.Text = Environment.GetFolderPath(Environment.SpecialFolder.Desktop) + "\\movimientos.txt";
                 tabControl1.TabPages.Add(tabPage5);
                 tabControl1.SelectedTab = tabPage5;
@@ -365,7 +365,7 @@ namespace Gestor_SR_2010
             }
             if (comboGuiabajar.SelectedIndex == 2)
             {
-                paneldICOSE.Visible = true;
+                panelDicose.Visible = true;
                 listDelGuia.Columns.Remove(columnHeader13);
                 try
                 {

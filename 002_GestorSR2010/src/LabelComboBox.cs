@@ -10,7 +10,7 @@ using System.Windows.Forms;
 
 namespace Gestor_SR_2010
 {
-    public class LabelComboBox : VARiaveisControl
+    public class LabelComboBox : VariaveisControl
     {
         private ComboBox cbox;
         private Label label;

@@ -11,7 +11,7 @@ using System.Windows.Forms;
 
 namespace Gestor_SR_2010
 {
-    public class LabelTextBox : VARiaveisControl
+    public class LabelTextBox : VariaveisControl
     {
        private TextBox tbox;
        private Label label;

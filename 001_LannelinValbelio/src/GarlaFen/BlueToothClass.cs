@@ -71,21 +71,21 @@ namespace Lannelin.Valbelio.GarlaFen {
                         using(RegistryKey subkey = regkey.OpenSubKey(subkeyname))
                             addFoundPortsToList(subkey, ref Ports, ref adress);
                 if(regkey.Name.EndsWith("Device Parameters", StringComparison.OrdinalIgnoreCase)) {
-                    var temp = System.Convert.ToString(regkey.GetValue("PortName"));
-                    var relTemp = System.Convert.ToString(regkey.GetValue("Bluetooth_UniqueID"));
-                    if(!String.IsNullOrEmpty(temp) && !String.IsNullOrEmpty(relTemp)) {
-                        Ports.Add(temp);
-                        adress.Add(relTemp);
+                    var portName = System.Convert.ToString(regkey.GetValue("PortName"));
+                    var uniqueID = System.Convert.ToString(regkey.GetValue("Bluetooth_UniqueID"));
+                    if(!String.IsNullOrEmpty(portName) && !String.IsNullOrEmpty(uniqueID)) {
+                        Ports.Add(portName);
+                        adress.Add(uniqueID);
                     }
                 }
             } catch(System.Security.SecurityException) { }
         }
         public static bool Pairbluetooth(string Address, string Codigo) {
-            BluetoothDeviceInfo[] lliststed;
+            BluetoothDeviceInfo[] listDevices;
             using(BluetoothClient bluetoothcliente = new BluetoothClient())
-                lliststed = bluetoothcliente.DiscoverDevices();
+                listDevices = bluetoothcliente.DiscoverDevices();
             bool bContinue = false;
-            foreach(BluetoothDeviceInfo bd in lliststed) {
+            foreach(BluetoothDeviceInfo bd in listDevices) {
                 var test1 = bd.DeviceAddress.ToString();
                 if(test1 == Address.Trim()) {
                     bContinue = BluetoothSecurity.PairRequest(bd.DeviceAddress, Codigo);

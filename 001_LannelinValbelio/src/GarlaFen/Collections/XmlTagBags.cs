@@ -26,16 +26,16 @@ namespace Lannelin.Valbelio.GarlaFen.Collections
         /// </summary>
         public bool Contains(string bag_id)
         {
-            bool flag = false;
-            foreach (TagBag num in this)
+            bool found = false;
+            foreach (TagBag bag in this)
             {
-                flag = num.bag_id.Equals(bag_id, StringComparison.CurrentCultureIgnoreCase);
-                if (flag)
+                found = bag.bag_id.Equals(bag_id, StringComparison.CurrentCultureIgnoreCase);
+                if (found)
                 {
                     break;
                 }
             }
-            return flag;
+            return found;
         }
 
         public static XmlTagBags LoadXm(string xmlValue)

@@ -1,13 +1,12 @@
 /*
- * Declares VariaveisControl as a plain internal class with an empty InitializeComponent and a null
- * container.
+ * The designer part of VariaveisControl: an empty InitializeComponent and a null container.
  */
 using System.ComponentModel;
 
 namespace Gestor_SR_2010
 {
 #pragma warning disable 612,618
-    internal class VariaveisControl
+    partial class VariaveisControl
     {
         private void InitializeComponent()
         {

@@ -336,36 +336,36 @@ namespace Gestor_SR_2010
             xmlDoc.Load(DatabasePath);
 
             // Create an element
-            XmlElement Book = xmlDoc.CreateElement("proprietario");
+            XmlElement Proprietario = xmlDoc.CreateElement("proprietario");
 
             // Create an attribute item
-            XmlAttribute Code = xmlDoc.CreateAttribute("cod");
-            Code.Value = "1";
+            XmlAttribute Cod = xmlDoc.CreateAttribute("cod");
+            Cod.Value = "1";
 
-            Book.SetAttributeNode(Code);
+            Proprietario.SetAttributeNode(Cod);
 
-            XmlAttribute Title = xmlDoc.CreateAttribute("siglaprop");
-            Title.Value = textSiglaProp.Text;
+            XmlAttribute SiglaProp = xmlDoc.CreateAttribute("siglaprop");
+            SiglaProp.Value = textSiglaProp.Text;
 
-            Book.SetAttributeNode(Title);
+            Proprietario.SetAttributeNode(SiglaProp);
 
-            XmlAttribute Author = xmlDoc.CreateAttribute("siglaesta");
-            Author.Value = textSigleEsta.Text;
+            XmlAttribute SiglaEsta = xmlDoc.CreateAttribute("siglaesta");
+            SiglaEsta.Value = textSigleEsta.Text;
 
-            Book.SetAttributeNode(Author);
+            Proprietario.SetAttributeNode(SiglaEsta);
 
-            XmlAttribute Pages = xmlDoc.CreateAttribute("nome");
-            Pages.Value = textProp.Text;
+            XmlAttribute Nome = xmlDoc.CreateAttribute("nome");
+            Nome.Value = textProp.Text;
 
-            Book.SetAttributeNode(Pages);
+            Proprietario.SetAttributeNode(Nome);
 
-            XmlAttribute Price = xmlDoc.CreateAttribute("faz");
-            Price.Value = textestablecimento.Text;
+            XmlAttribute Faz = xmlDoc.CreateAttribute("faz");
+            Faz.Value = textestablecimento.Text;
 
-            Book.SetAttributeNode(Price);
+            Proprietario.SetAttributeNode(Faz);
 
-            // Update the DOC and add the Book Node to it
-            xmlDoc.DocumentElement.InsertAfter(Book, xmlDoc.DocumentElement.LastChild);
+            // Update the DOC and add the Proprietario Node to it
+            xmlDoc.DocumentElement.InsertAfter(Proprietario, xmlDoc.DocumentElement.LastChild);
 
             // Save the changes into the Xml file
             xmlDoc.Save(DatabasePath);
@@ -815,7 +815,7 @@ namespace Gestor_SR_2010
             switch (Comando)
             {
                 case "BUSCA":
-                    bool b_connectedarduino = false;
+                    bool b_connectedleitor = false;
 
                     if (!b_connected)
                     {
@@ -834,7 +834,7 @@ namespace Gestor_SR_2010
                         {
                             MethodInvoker Actualiza_Tx_De_Busca_De_Leitor = null;
                             MethodInvoker Actualiza_Tx_De_Busca_De_Leitor_Vazio = null;
-                            MethodInvoker teste2 = delegate()
+                            MethodInvoker cursorPadrao = delegate()
                                 {
                                     this.Cursor = Cursors.Default;
                                 };
@@ -851,11 +851,11 @@ namespace Gestor_SR_2010
                             serialPort1.PortName = PortaCOM;
                             if (Ping())
                             {
-                                b_connectedarduino = ObterConfig();
+                                b_connectedleitor = ObterConfig();
                             }
 
-                                this.Invoke(teste2);       
-                            if (b_connectedarduino)
+                                this.Invoke(cursorPadrao);       
+                            if (b_connectedleitor)
                             {   
                                 Actualiza_Tx_De_Busca_De_Leitor_Vazio = delegate()
                                 {
@@ -866,7 +866,7 @@ namespace Gestor_SR_2010
                                 this.Invoke(Actualiza_Tx_De_Busca_De_Leitor_Vazio);
                                 Porta = PortaCOM;
                                 Inicia_Conexao();
-                                e.Result = b_connectedarduino;
+                                e.Result = b_connectedleitor;
                                 return;
                             }
 
@@ -879,8 +879,8 @@ namespace Gestor_SR_2010
                 case "PORTA":    //pesquisar leitor com porta configurada
                     if (Ping())
                     {
-                        b_connectedarduino = ObterConfig();
-                        e.Result = b_connectedarduino;
+                        b_connectedleitor = ObterConfig();
+                        e.Result = b_connectedleitor;
 
                         MethodInvoker dados_seguranca = delegate()
                         {

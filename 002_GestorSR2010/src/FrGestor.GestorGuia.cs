@@ -97,7 +97,7 @@ namespace Gestor_SR_2010
                     textub = recebido.Replace("\n", string.Empty);
                     textt = recebido.Replace("\r", string.Empty);
 
-                    if (checkLEITURA.Checked)
+                    if (checkLeitura.Checked)
                     {
                         if (!textt.StartsWith("*"))
                             System.Windows.Forms.SendKeys.Send(textt + char.ConvertFromUtf32(13));
@@ -222,15 +222,15 @@ namespace Gestor_SR_2010
         private void button17_Click(object sender, EventArgs e)
         {
             int inicio = 0, fim = 0;
-            int earstglados = 0;
+            int contmarcados = 0;
             for (int i = 0; i < listGestorDetalhes.Items.Count; i++)
             {
                 if (listGestorDetalhes.Items[i].Checked)
                 {
-                    if (earstglados == 0)
+                    if (contmarcados == 0)
                     {
                         inicio = i;
-                        earstglados++;
+                        contmarcados++;
                     }
                     else
                         fim = i;
@@ -305,7 +305,7 @@ namespace Gestor_SR_2010
                     listGestorDetalhes.Items[i].SubItems[3].Text = this.maskHora.Text + ":" + this.textmim.Text;
                     listGestorDetalhes.Items[i].SubItems[4].Text = this.textDicose.Text;
                     listGestorDetalhes.Items[i].SubItems[5].Text = comboSexo.Text;
-                    listGestorDetalhes.Items[i].SubItems[6].Text = comboTipoCERt.Text;
+                    listGestorDetalhes.Items[i].SubItems[6].Text = comboTipoCert.Text;
                 }
             }
         }
@@ -340,7 +340,7 @@ namespace Gestor_SR_2010
                         listGestorDetalhes.Items[i].SubItems[3].Text = this.maskHora.Text + ":" + this.textmim.Text;
                         listGestorDetalhes.Items[i].SubItems[4].Text = this.textDicose.Text;
                         listGestorDetalhes.Items[i].SubItems[5].Text = comboSexo.Text;
-                        listGestorDetalhes.Items[i].SubItems[6].Text = comboTipoCERt.Text;
+                        listGestorDetalhes.Items[i].SubItems[6].Text = comboTipoCert.Text;
                     }
                 }
                 else

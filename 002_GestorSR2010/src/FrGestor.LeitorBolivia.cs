@@ -709,7 +709,7 @@ namespace Gestor_SR_2010
               listView2.Items[i].SubItems[2].Text = dateTimePicker2.Text;
               for (int j = 0; j < groupTodos.Controls.Count; j++)
               {
-                 VARiaveisControl vct = (VARiaveisControl)(groupTodos.Controls[j]);
+                 VariaveisControl vct = (VariaveisControl)(groupTodos.Controls[j]);
                  cont++;
                  listView2.Items[i].SubItems[cont].Text = vct.Value;
               }
@@ -726,7 +726,7 @@ namespace Gestor_SR_2010
                  listView2.Items[i].SubItems[2].Text = dateTimePicker2.Text;
                  for (int j = 0; j < groupTodos.Controls.Count; j++)
                  {
-                    VARiaveisControl vct = (VARiaveisControl)(groupTodos.Controls[j]);
+                    VariaveisControl vct = (VariaveisControl)(groupTodos.Controls[j]);
                     cont++;
                     listView2.Items[i].SubItems[cont].Text = vct.Value;
                  }
