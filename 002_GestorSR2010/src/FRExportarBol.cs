@@ -77,7 +77,7 @@ namespace Gestor_SR_2010
             DialogResult dr = o.ShowDialog();
             if (dr == DialogResult.OK)
             {
-                string s = o.FileName.ToString();
+                string s = o.FileName;
                 FileStream sw = new FileStream(s, System.IO.FileMode.Create,FileAccess.ReadWrite);
                 // UTF-8 without a byte order mark keeps accented letters as they are.
                 TextWriter tw = new StreamWriter(sw, new System.Text.UTF8Encoding(false));
@@ -191,7 +191,7 @@ namespace Gestor_SR_2010
                     // Everything from here to Close sits inside the try. Any failure, such as an
                     // unparseable birth date, therefore ends in a message box showing the
                     // exception text instead of the success message, and the file is closed.
-                    x = new XmlTextWriter(o.FileName.ToString(), null);
+                    x = new XmlTextWriter(o.FileName, null);
                     x.WriteStartDocument();
                     // Only option 4 gets the English root name; all other options use animales.
                     if(this._opcao==4)

@@ -206,7 +206,7 @@ namespace Gestor_SR_2010
              DialogResult dr = o.ShowDialog();
              if (dr == DialogResult.OK)
              {
-                 string s = o.FileName.ToString();
+                 string s = o.FileName;
                  FileStream sw = new FileStream(s, System.IO.FileMode.Create,FileAccess.ReadWrite);
                  // UTF-8 without a byte order mark keeps accented letters as they are.
                  TextWriter tw = new StreamWriter(sw,new System.Text.UTF8Encoding(false));

@@ -153,7 +153,7 @@ namespace Gestor_SR_2010
                 object missing = System.Reflection.Missing.Value;
                 MyLivro = MyExcel.Workbooks.Add(missValue);
                 MyPlanilhas = (Microsoft.Office.Interop.Excel.Sheets)MyExcel.Worksheets;
-                MyPlanilha = (Microsoft.Office.Interop.Excel.Worksheet)(MyPlanilhas.get_Item((object)1));
+                MyPlanilha = (Microsoft.Office.Interop.Excel.Worksheet)(MyPlanilhas.get_Item(1));
                 MyPlanilha.Name = "Planilla PY";
             
                 MyIntervalo = (Microsoft.Office.Interop.Excel.Range)MyPlanilha.Cells[1, 1];
@@ -244,7 +244,7 @@ namespace Gestor_SR_2010
             DialogResult result = A.ShowDialog();
             if (result == DialogResult.OK)
             {
-                String Confirma = A.FileName.ToString();
+                String Confirma = A.FileName;
                 FileStream strm = new FileStream(Confirma,
                 FileMode.Create, FileAccess.ReadWrite);
                 TextWriter w = new StreamWriter(strm, new System.Text.UTF8Encoding(false));

@@ -26,7 +26,7 @@ namespace Gestor_SR_2010
             listGestorDetalhes.Items.Clear();
 
             String textub = richTextBox1.Text.Replace("\n\n", "\n");
-            pegarichedit = textub.ToString();
+            pegarichedit = textub;
 
             String[] texto = textub.Split('\n');
 
@@ -397,7 +397,7 @@ namespace Gestor_SR_2010
             this.listDelGuia.Items.Clear();
 
             String textub = richTextBox1.Text.Replace("\n\n", "\n");
-            pegarichedit = textub.ToString();
+            pegarichedit = textub;
 
             String[] texto = textub.Split('\n');
 
@@ -663,7 +663,7 @@ namespace Gestor_SR_2010
             DialogResult result = sfdgravar.ShowDialog();
             if (result == System.Windows.Forms.DialogResult.OK)
             {
-                textcaminhoguia.Text = (sfdgravar.FileName.ToString());
+                textcaminhoguia.Text = sfdgravar.FileName;
             }
 
         }

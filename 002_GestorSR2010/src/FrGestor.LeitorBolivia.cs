@@ -128,19 +128,12 @@ namespace Gestor_SR_2010
 
         public List<string> xRetrieveReaderMemoryHeaders()
   {
-   List<string> Lista = new List<string>();
-   
-   Lista=WriteReadData("read_headers_date" + char.ConvertFromUtf32((int)13));
-
-      return Lista;
+   return WriteReadData("read_headers_date" + char.ConvertFromUtf32(13));
   }
 
         public List<string> xRetrieveReaderMemoryTags(int idsession)
   {
-     List<string> Lista = new List<string>();
-     Lista = WriteReadSession("read_session " + idsession + "\r");
-
-        return Lista;
+     return WriteReadSession("read_session " + idsession + "\r");
   }
 
         public List<string> WriteReadSession(string msg)
@@ -203,12 +196,10 @@ namespace Gestor_SR_2010
           while (pos < lenght)
           {
              readSession.Position = pos;
-             int i2 = 0;
-             while (!(i2 > 7))
+             for (int i2 = 0; i2 <= 7; i2++)
              {
                 value = readSession.ReadByte();
                 tag[7 - i2] = (byte)value;
-                i2++;
              }
              UInt64 id = GetAnimalId(tag);
              int country = GetCountryCode(tag);
@@ -227,7 +218,7 @@ namespace Gestor_SR_2010
        {
           int i;
 
-          i = (int)((tag[5] << 8) + (tag[4] & 0xC0));
+          i = (tag[5] << 8) + (tag[4] & 0xC0);
           i >>= 6;
 
           return (i);
@@ -353,16 +344,12 @@ namespace Gestor_SR_2010
 
                                              foreach (string eid in NumEID)
                                              {
-                                                string codigo = eid;
-                                                richTextBox1.AppendText(codigo + System.Environment.NewLine);
+                                                richTextBox1.AppendText(eid + System.Environment.NewLine);
                                              }
                                           }
                                           else
                                           {
-                                             List<string> listaHeaders = new List<string>();
-
-
-                                             listaHeaders = xRetrieveReaderMemoryHeaders();
+                                             List<string> listaHeaders = xRetrieveReaderMemoryHeaders();
                                              listaHeaders.Remove("read_headers_date");
                                              listaHeaders.Remove("OK");
 
@@ -378,8 +365,7 @@ namespace Gestor_SR_2010
 
                                                 foreach (string eid in NumEID)
                                                 {
-                                                   string codigo = eid;
-                                                   richTextBox1.AppendText(codigo + System.Environment.NewLine);
+                                                   richTextBox1.AppendText(eid + System.Environment.NewLine);
                                                 }
                                              }
                                           }
@@ -494,7 +480,7 @@ namespace Gestor_SR_2010
                  ((LabelTextBox)exControl).Text = "Vacuna 1";
                  exControl.Name = "Vacuna 1";
                  exControl.Location = new Point(5, 30);
-                 ((LabelTextBox)exControl).Font = new Font("Microsoft Sans Serif", (float)8);
+                 ((LabelTextBox)exControl).Font = new Font("Microsoft Sans Serif", 8F);
                  ((LabelTextBox)exControl).ValueChanged += new System.EventHandler(this.stringBox_ValueChanged);
                  groupTodos.Controls.Add(exControl);
 
@@ -502,7 +488,7 @@ namespace Gestor_SR_2010
                  ((LabelTextBox)exControl).Text = "Vacuna 2";
                  exControl.Name = "Vacuna 2";
                  exControl.Location = new Point(5, 55);
-                 ((LabelTextBox)exControl).Font = new Font("Microsoft Sans Serif", (float)8);
+                 ((LabelTextBox)exControl).Font = new Font("Microsoft Sans Serif", 8F);
                  ((LabelTextBox)exControl).ValueChanged += new System.EventHandler(this.stringBox_ValueChanged);
                  groupTodos.Controls.Add(exControl);
 
@@ -510,7 +496,7 @@ namespace Gestor_SR_2010
                  ((LabelComboBox)exControl).Text = "Vacuna 3";
                  exControl.Name = "Vacuna 3";
                  exControl.Location = new Point(5, 80);
-                 ((LabelComboBox)exControl).Font = new Font("Microsoft Sans Serif", (float)8);
+                 ((LabelComboBox)exControl).Font = new Font("Microsoft Sans Serif", 8F);
                  ((LabelComboBox)exControl).SelectedIndex = 0;
                  groupTodos.Controls.Add(exControl);
 
@@ -518,7 +504,7 @@ namespace Gestor_SR_2010
                  ((LabelTextBox)exControl).Text = "Laboratorio";
                  exControl.Name = "Laboratorio";
                  exControl.Location = new Point(5, 105);
-                 ((LabelTextBox)exControl).Font = new Font("Microsoft Sans Serif", (float)8);
+                 ((LabelTextBox)exControl).Font = new Font("Microsoft Sans Serif", 8F);
                  ((LabelTextBox)exControl).ValueChanged += new System.EventHandler(this.stringBox_ValueChanged);
                  groupTodos.Controls.Add(exControl);
 
@@ -526,7 +512,7 @@ namespace Gestor_SR_2010
                  ((LabelTextBox)exControl).Text = "Serie";
                  exControl.Name = "Serie";
                  exControl.Location = new Point(5, 130);
-                 ((LabelTextBox)exControl).Font = new Font("Microsoft Sans Serif", (float)8);
+                 ((LabelTextBox)exControl).Font = new Font("Microsoft Sans Serif", 8F);
                  ((LabelTextBox)exControl).ValueChanged += new System.EventHandler(this.stringBox_ValueChanged);
                  groupTodos.Controls.Add(exControl);
                  break;
@@ -544,14 +530,14 @@ namespace Gestor_SR_2010
                  ((LabelTextBox)exControl).Text = "Antibiotico";
                  exControl.Name = "Antibiotico";
                  exControl.Location = new Point(5, 30);
-                 ((LabelTextBox)exControl).Font = new Font("Microsoft Sans Serif", (float)8);
+                 ((LabelTextBox)exControl).Font = new Font("Microsoft Sans Serif", 8F);
                  ((LabelTextBox)exControl).ValueChanged += new System.EventHandler(this.stringBox_ValueChanged);
                  groupTodos.Controls.Add(exControl);
                  exControl = new LabelTextBox();
                  ((LabelTextBox)exControl).Text = "Antiparasitario";
                  exControl.Name = "Antiparasitario";
                  exControl.Location = new Point(5, 55);
-                 ((LabelTextBox)exControl).Font = new Font("Microsoft Sans Serif", (float)8);
+                 ((LabelTextBox)exControl).Font = new Font("Microsoft Sans Serif", 8F);
                  ((LabelTextBox)exControl).ValueChanged += new System.EventHandler(this.stringBox_ValueChanged);
                  groupTodos.Controls.Add(exControl);
                  break;
@@ -567,7 +553,7 @@ namespace Gestor_SR_2010
                  ((LabelTextBox)exControl).Text = "Guia";
                  exControl.Name = "Guia";
                  exControl.Location = new Point(5, 35);
-                 ((LabelTextBox)exControl).Font = new Font("Microsoft Sans Serif", (float)8);
+                 ((LabelTextBox)exControl).Font = new Font("Microsoft Sans Serif", 8F);
                  ((LabelTextBox)exControl).ValueChanged += new System.EventHandler(this.stringBox_ValueChanged);
                  groupTodos.Controls.Add(exControl);
                  break;
@@ -585,14 +571,14 @@ namespace Gestor_SR_2010
                  ((LabelTextBox)exControl).Text = "Raza";
                  exControl.Name = "Raza";
                  exControl.Location = new Point(5, 30);
-                 ((LabelTextBox)exControl).Font = new Font("Microsoft Sans Serif", (float)8);
+                 ((LabelTextBox)exControl).Font = new Font("Microsoft Sans Serif", 8F);
                  ((LabelTextBox)exControl).ValueChanged += new System.EventHandler(this.stringBox_ValueChanged);
                  groupTodos.Controls.Add(exControl);
                  exControl = new LabelComboBox();
                  ((LabelComboBox)exControl).Text = "Sexo";
                  exControl.Name = "Sexo";
                  exControl.Location = new Point(5, 55);
-                 ((LabelComboBox)exControl).Font = new Font("Microsoft Sans Serif", (float)8);
+                 ((LabelComboBox)exControl).Font = new Font("Microsoft Sans Serif", 8F);
                     ((LabelComboBox)exControl).Items.Clear();
                     ((LabelComboBox)exControl).Items.Add("Macho");
                     ((LabelComboBox)exControl).Items.Add("Hembra");
@@ -602,7 +588,7 @@ namespace Gestor_SR_2010
                  ((LabelTextBox)exControl).Text = "Proposito";
                  exControl.Name = "Proposito";
                  exControl.Location = new Point(5, 80);
-                 ((LabelTextBox)exControl).Font = new Font("Microsoft Sans Serif", (float)8);
+                 ((LabelTextBox)exControl).Font = new Font("Microsoft Sans Serif", 8F);
                  ((LabelTextBox)exControl).ValueChanged += new System.EventHandler(this.stringBox_ValueChanged);
                  groupTodos.Controls.Add(exControl);
                  break;
@@ -736,8 +722,7 @@ namespace Gestor_SR_2010
 
         private void button53_Click(object sender, EventArgs e)
         {
-           DialogResult opcao = new DialogResult();
-           opcao = MessageBox.Show(Gestor_SR_2010.Properties.Resources.men_confirma_borrarDetalhes, Application.ProductName, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
+           DialogResult opcao = MessageBox.Show(Gestor_SR_2010.Properties.Resources.men_confirma_borrarDetalhes, Application.ProductName, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
            if (opcao == DialogResult.Yes)
            {
               for (int i = 0; i < listView2.Items.Count; i++)
@@ -752,8 +737,7 @@ namespace Gestor_SR_2010
 
         private void button52_Click(object sender, EventArgs e)
         {
-           DialogResult opcao = new DialogResult();
-           opcao = MessageBox.Show(Gestor_SR_2010.Properties.Resources.men_limpar_memoriabastao, Application.ProductName, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
+           DialogResult opcao = MessageBox.Show(Gestor_SR_2010.Properties.Resources.men_limpar_memoriabastao, Application.ProductName, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
            if (opcao == DialogResult.Yes)
            {
               LimpaMemoria();
@@ -804,8 +788,7 @@ namespace Gestor_SR_2010
 
         private void button43_Click(object sender, EventArgs e)
         {
-           DialogResult opcao = new DialogResult();
-           opcao = MessageBox.Show(Gestor_SR_2010.Properties.Resources.men_eliminar_marcados, Application.ProductName, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
+           DialogResult opcao = MessageBox.Show(Gestor_SR_2010.Properties.Resources.men_eliminar_marcados, Application.ProductName, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
            if (opcao == DialogResult.Yes)
            {
               foreach (ListViewItem item in listViewBol.CheckedItems)

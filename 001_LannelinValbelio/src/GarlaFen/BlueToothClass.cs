@@ -31,7 +31,6 @@ namespace Lannelin.Valbelio.GarlaFen {
 
             RegistryKey rk1 = Registry.LocalMachine.OpenSubKey("SYSTEM\\CurrentControlSet\\Enum\\BTHENUM");
             try {
-                string strName = rk1.Name.ToString();
                 addFoundPortsToList(rk1, ref ListPortsWindows, ref ListBeackenAddress);
             } catch { }
             finally { if(rk1 != null) rk1.Close(); }
@@ -86,8 +85,7 @@ namespace Lannelin.Valbelio.GarlaFen {
                 listDevices = bluetoothcliente.DiscoverDevices();
             bool bContinue = false;
             foreach(BluetoothDeviceInfo bd in listDevices) {
-                var test1 = bd.DeviceAddress.ToString();
-                if(test1 == Address.Trim()) {
+                if(bd.DeviceAddress.ToString() == Address.Trim()) {
                     bContinue = BluetoothSecurity.PairRequest(bd.DeviceAddress, Codigo);
                     if(bContinue) bd.SetServiceState(BluetoothService.SerialPort, true);
                 }

@@ -85,7 +85,7 @@ namespace Lannelin.Valbelio.Tag
         /// </summary>
         public override int GetHashCode()
         {
-            return m_sValue.GetHashCode(); ;
+            return m_sValue.GetHashCode();
         }
 
         public override string ToString()
@@ -100,7 +100,7 @@ namespace Lannelin.Valbelio.Tag
             // reaches Equals, where neither type check matches and base.Equals(null) returns
             // false.
             if (ReferenceEquals(left, null)) return ReferenceEquals(right, null);
-            return left.Equals((object)right);
+            return left.Equals(right);
         }
 
         public static bool operator !=(EIDTag left, EIDTag right)

@@ -113,16 +113,12 @@ namespace Lannelin.Valbelio.GarlaFen.Collections
                 // Stays null when no bag matches; with duplicate ids the first one in list order
                 // is returned.
                 TagBag bag = null;
-                using (List<TagBag>.Enumerator enumerator = base.GetEnumerator())
+                foreach (TagBag current in this)
                 {
-                    while (enumerator.MoveNext())
+                    if (current.bag_id.Equals(bag_id, StringComparison.CurrentCultureIgnoreCase))
                     {
-                        var current = enumerator.Current;
-                        if (current.bag_id.Equals(bag_id, StringComparison.CurrentCultureIgnoreCase))
-                        {
-                            bag = current;
-                            break;
-                        }
+                        bag = current;
+                        break;
                     }
                 }
                 return bag;
